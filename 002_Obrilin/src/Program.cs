@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace Obrilin
+{
+    public static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            
+                // The main window starts only after the modal splash closes, and the splash is
+                // disposed before that.
+                frmSplash oSplash = new frmSplash(5);
+                oSplash.ShowDialog();
+                oSplash.Dispose();
+                Application.Run(new frmPrincipal());              
+          }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+ 
+namespace Calnevik.DAC.SqlServerCe
+{
+ 	public enum CalnevikDbType
+ 	{
+ 		Binary = DbType.Binary,
+ 		Byte = DbType.Byte,
+ 		Boolean = DbType.Boolean,
+		Char = DbType.StringFixedLength,
+		Date = DbType.Date,
+ 		DateTime = DbType.DateTime,
+ 		Decimal = DbType.Decimal,
+ 		Double = DbType.Double,
+ 		Int16 = DbType.Int16,
+ 		Int32 = DbType.Int32,
+ 		Int64 = DbType.Int64,
+ 		Long = DbType.String,
+ 		Raw = DbType.Binary,
+ 		Single = DbType.Single,
+ 		TimeStamp = DbType.DateTime,
+ 		Varchar = DbType.String
+ 	}
+}
