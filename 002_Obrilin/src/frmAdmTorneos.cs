@@ -752,7 +752,7 @@ namespace Obrilin
 
                     // Rosa de los vientos calculation must have IdTipoAjuste 0. The message says
                     // the adjustment comes from the wind instead.
-                    if (t.IdTipoCalculo == Torneo.TipoCalculo.Rosa_de_los_vientos.ToString() && t.IdTipoAjuste != 0)
+                    if (t.IdTipoCalculo == Torneo.TipoCalculo.ROSAVIENTOS.ToString() && t.IdTipoAjuste != 0)
                         throw new ObrilinFuncException("Un Torneo que tiene tipo de Cálculo Rosa de los Vientos no puede tener un tipo de ajuste ya que " + " el ajuste se hace por el viento. ");
 
 
@@ -908,10 +908,10 @@ namespace Obrilin
                 // mean "not saved yet". FechaFin uses DateTime.MaxValue as an open end date, and
                 // the column that shows it is hidden.
                 Torneo nuevo = new Torneo();
-                nuevo.IdCompeticion = Convert.ToInt32(Torneo.TipoTorneo.Paint_Ball);
+                nuevo.IdCompeticion = Convert.ToInt32(Torneo.TipoTorneo.CON_LINEAS);
                 nuevo.SistemaDePuntaje = 1;
-                nuevo.IdTipoCalculo = Torneo.TipoCalculo.Coordenadas.ToString();
-                nuevo.IdEstado = Torneo.TorneoEstado.Activo.ToString();
+                nuevo.IdTipoCalculo = Torneo.TipoCalculo.COORDENADAS.ToString();
+                nuevo.IdEstado = Torneo.TorneoEstado.ACTIVO.ToString();
                 nuevo.IdTipoCenso = 0;
                 nuevo.FechaInicio = DateTime.Today.Date;
                 // IdTipoCalculo and IdEstado hold enum names as strings, to match the "Value"
@@ -968,9 +968,9 @@ namespace Obrilin
                     }
                     else
                     {
-                        // Pichon campeonatos open races directly ("Carreras"). Every other type
+                        // SIMPLE campeonatos open races directly ("Carreras"). Every other type
                         // opens lines ("Líneas").
-                        if (t.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.Pichon))
+                        if (t.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.SIMPLE))
                         {
                             btnCarreras.Text = "Carreras";
                             btnCarreras.Enabled = true;
@@ -1029,20 +1029,20 @@ namespace Obrilin
                         // message, even if it matched neither state.
                         string cancelar = "cancelar";
                         MessageBoxEx frm = new MessageBoxEx("Seleccione el estado en que quiere poner el campeonato:", "Obrilin");
-                        frm.AddButton(new MessageBoxExButton("Finalizada", Torneo.TorneoEstado.Finalizado.ToString()));
-                        frm.AddButton(new MessageBoxExButton("Suspendida", Torneo.TorneoEstado.Suspendido.ToString()));
+                        frm.AddButton(new MessageBoxExButton("Finalizada", Torneo.TorneoEstado.CONCLUIDO.ToString()));
+                        frm.AddButton(new MessageBoxExButton("Suspendida", Torneo.TorneoEstado.SUSPENDIDO.ToString()));
                         frm.AddButton(new MessageBoxExButton("Cancelar", cancelar, true));
                         string res = frm.Show(this);
 
                         if (res != cancelar)
                         {
-                            if (res == Torneo.TorneoEstado.Finalizado.ToString())
+                            if (res == Torneo.TorneoEstado.CONCLUIDO.ToString())
                             {
                                 AdmTorneos.FinalizarTorneo(t);
                             }
                             else
                             {
-                                if (res == Torneo.TorneoEstado.Suspendido.ToString())
+                                if (res == Torneo.TorneoEstado.SUSPENDIDO.ToString())
                                 {
                                     AdmTorneos.SuspenderTorneo(t);
                                 }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Obrilin.Entidades;
 using Obrilin.Administradores.Actividad;
 using Parametros;
+using Usuario = Obrilin.Entidades.Usuario;
 
 namespace Obrilin
 {

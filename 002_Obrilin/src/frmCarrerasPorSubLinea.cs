@@ -704,7 +704,7 @@ namespace Obrilin
 				this.radGridView1.DataSource=null;
 				Carrera carrera=new Carrera();
 				carrera.IdTorneo = this.objTorneo.IdTorneo;
-				carrera.IdEstado =Convert.ToInt32( Obrilin.Entidades.Carrera.CarreraEstados.SIN_INICIAR);
+				carrera.IdEstado =Convert.ToInt32( Obrilin.Entidades.Carrera.CarreraEstados.PENDIENTE);
 				// In championship mode the new race has no line or category.
 				if (this.objSubLinea != null)
 				{
@@ -808,7 +808,7 @@ namespace Obrilin
 					{
 						Carrera carrera=new Carrera();
 						carrera.IdTorneo = this.objTorneo.IdTorneo;
-						carrera.IdEstado = Convert.ToInt32( Obrilin.Entidades.Carrera.CarreraEstados.SIN_INICIAR);
+						carrera.IdEstado = Convert.ToInt32( Obrilin.Entidades.Carrera.CarreraEstados.PENDIENTE);
 						arrSource.Add(carrera);
 					}
 				}
@@ -823,7 +823,7 @@ namespace Obrilin
 						// Here the championship id is taken from the category, whereas the
 						// championship branch uses objTorneo.
 						carrera.IdTorneo = this.objSubLinea.IdTorneo;
-						carrera.IdEstado = Convert.ToInt32( Obrilin.Entidades.Carrera.CarreraEstados.SIN_INICIAR);
+						carrera.IdEstado = Convert.ToInt32( Obrilin.Entidades.Carrera.CarreraEstados.PENDIENTE);
 						arrSource.Add(carrera);
 					}
 				}

@@ -606,9 +606,9 @@ namespace Obrilin
                 }
 
                 // The button caption set here is what radButton3_Click compares against, so
-                // "Carreras" and "Líneas" must match those string checks exactly; a LIBRE
+                // "Carreras" and "Líneas" must match those string checks exactly; a SIMPLE
                 // championship opens its races, any other kind opens its lines.
-                if (objT.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.LIBRE)) //libre
+                if (objT.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.SIMPLE))
                 {
                     this.btnCarreras.Text = "Carreras";
                     this.btnCarreras.Enabled = true;

@@ -21,7 +21,7 @@ namespace Obrilin
 	/// Lists, edits, saves and deletes the lines of one tournament, and opens a line's categories
 	/// and its standings table.
 	/// </summary>
-	public class frmLineasPorTorneo : SelriBexForm
+	public class frmLineasPorTorneo : CalnevikSoftForm
 	{
 		private Telerik.WinControls.UI.RadGridView radGridView1;
 		private Calnevik.WinControls.CalnevikButton radButton1;

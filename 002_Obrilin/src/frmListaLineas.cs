@@ -6,7 +6,7 @@ using Calnevik.Exceptions;
 using Obrilin.Exceptions;
 using Obrilin.Administradores.Entidad;
 using Obrilin.Administradores.Actividad;
-using Obrilin.Entidades.Resultado;
+using static Obrilin.Entidades.Resultado;
 
 namespace Obrilin
 {

@@ -337,12 +337,12 @@ namespace Obrilin
                 Carrera.IdTorneo = Convert.ToInt32(cmbPrueba.SelectedValue);
                 // New races are always stored as active; no other state can be chosen on this
                 // form.
-                Carrera.IdEstado = (int)Carrera.Estado.ACTIVO;
+                Carrera.IdEstado = (int)Carrera.CarreraEstados.PENDIENTE;
 
-                // Line and sub-line are required, and copied to the race, only for special derived
+                // Line and sub-line are required, and copied to the race, only for CON_LINEAS
                 // championships. For any other type, IdLinea and IdSubLinea are left as the new
                 // Carrera sets them.
-                if (Torneo.IdCompeticion == Convert.ToInt16(Torneo.TipoTorneo.ESPECIAL_DERIVADO))
+                if (Torneo.IdCompeticion == Convert.ToInt16(Torneo.TipoTorneo.CON_LINEAS))
                 {
                     if (cmbLineas.ValueMember.ToString() == string.Empty)
                         throw new ObrilinFuncException("Debe seleccionar la línea a la cual pertenece la carrera");
@@ -385,7 +385,7 @@ namespace Obrilin
                 // and again whenever the user picks another championship.
                 Torneo Torneo = (Torneo)cmbPrueba.SelectedItem;
 
-                if (Torneo.IdCompeticion == Convert.ToInt16(Torneo.TipoTorneo.ESPECIAL_DERIVADO))
+                if (Torneo.IdCompeticion == Convert.ToInt16(Torneo.TipoTorneo.CON_LINEAS))
                 {
                     lblLineas.Visible = true;
                     lblSubLinea.Visible = true;

@@ -120,7 +120,7 @@ namespace Obrilin
                 this.tipoResultado = tipoResultado;
 
                 // ES UN CAMPEONATO
-                if (objTorneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.CAMPEONATO))
+                if (objTorneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.CON_LINEAS))
                 {                                        
                     objLinea = AdmLineas.ObtenerLineaPorId(objCarrera.IdLinea);
                     objSubLinea = AdmSubLineas.ObtenerSubLineasPorId(objCarrera.IdSubLinea);
@@ -1116,7 +1116,7 @@ namespace Obrilin
                 // For championships, Linea and SubLinea were loaded in the constructor. Either one
                 // may be null, which leaves its box empty. Other tournament types hide both
                 // fields.
-                if (objTorneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.CAMPEONATO))
+                if (objTorneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.CON_LINEAS))
                 {                    
                     if (objLinea != null)
                     {

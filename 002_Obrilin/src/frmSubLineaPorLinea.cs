@@ -671,9 +671,9 @@ namespace Obrilin
                 // the identical instance would not pick up the appended item.
                 this.radGridView1.DataSource = null;
                 SubLinea sub = new SubLinea();
-                // A new category starts as Mayores, which is a value the Nombre combo column
+                // A new category starts as ADULTAS, which is a value the Nombre combo column
                 // offers, so the cell shows a valid choice.
-                sub.Nombre = Linea.TipoLineas.Mayores.ToString();
+                sub.Nombre = Linea.TipoLineas.ADULTAS.ToString();
 
                 // The row is appended to the current list, so unsaved edits in the other rows are
                 // kept until the next reload.
@@ -701,12 +701,12 @@ namespace Obrilin
                 this.arrSource = null;
                 this.arrSource = AdmSubLineas.ObtenerSubLineasPorLineas(this.objLinea.IdLinea);
 
-                // When the line has no categories, one unsaved Mayores row is added. The grid is
+                // When the line has no categories, one unsaved ADULTAS row is added. The grid is
                 // never empty, so CurrentRow normally points at something Guardar can save.
                 if(this.arrSource.Count == 0)
                 {
                     SubLinea sub = new SubLinea();
-                    sub.Nombre = Linea.TipoLineas.Mayores.ToString();
+                    sub.Nombre = Linea.TipoLineas.ADULTAS.ToString();
 
                     this.arrSource.Add(sub);
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Obrilin.Entidades.Resultado;
+using static Obrilin.Entidades.Resultado;
 using Obrilin.Administradores.Actividad;
 using Obrilin.Administradores.Entidad;
 using Obrilin.Exceptions;

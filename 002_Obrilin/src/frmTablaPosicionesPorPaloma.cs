@@ -492,7 +492,7 @@ namespace Obrilin
 
                 // The grid rows are written after the header paragraphs, so they appear below them
                 // in the PDF.
-                Administradores.Actividad.AdmImpresion.GenerarDocumento(doc, this.radGridView1);
+                AdmImpresion.GenerarDocumento(doc, this.radGridView1);
                 // Closing the document finishes the file, so it has to happen before the viewer is
                 // launched below.
                 doc.Close();

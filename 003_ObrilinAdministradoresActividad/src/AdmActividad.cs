@@ -6,6 +6,7 @@ using Obrilin.Entidades;
 using Calnevik.DAC.SqlServerCe;
 using Obrilin.Administradores.Entidad;
 using Calnevik.Framework;
+using Parametro = Obrilin.Entidades.Parametro;
 
 namespace Obrilin.Administradores.Actividad
 {
@@ -328,7 +329,7 @@ namespace Obrilin.Administradores.Actividad
             {
                 decimal dTotalKM;
 
-                if (Torneo.TipoCalculo.PorProyeccion.ToString() == objTorneo.IdTipoCalculo)
+                if (Torneo.TipoCalculo.ROSAVIENTOS.ToString() == objTorneo.IdTipoCalculo)
                 {
                     dTotalKM = AdmCalculo.ObtenerDistanciaTotalRosaVientos(objCarrera, objPalomar, AdmCalculo.ObtenerInclinacionCalculada(objCarrera.Suelta.Angulo, objCarrera.Suelta.Viento.Ajuste, objCarrera.Suelta.Viento.DireccionDesviacion));
                 }

@@ -7,6 +7,8 @@ using Obrilin.Administradores.Entidad;
 using Calnevik.DAC.SqlServerCe;
 using Calnevik.Exceptions;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
+using Parametro = Obrilin.Entidades.Parametro;
 using Obrilin.Exceptions;
 
 namespace Obrilin.Administradores.Actividad
@@ -47,13 +49,13 @@ namespace Obrilin.Administradores.Actividad
                 // IdTipoCalculo is compared as the enum's name. A tournament matching neither name
                 // leaves all three lists empty, so no results are saved, but the race is still
                 // finalised.
-                if(objTorneo.IdTipoCalculo == Torneo.TipoCalculo.rosaDeLosVientos.ToString())
+                if(objTorneo.IdTipoCalculo == Torneo.TipoCalculo.ROSAVIENTOS.ToString())
                 {
                     arrResultados = CalcularCarreraRosaDeLosVientos(objCarrera, objTorneo, arrPalomares, Resultado.TipoDeResultado.Normal.ToString(), unidadMedida);
                     arrResultadosResExtra = CalcularCarreraRosaDeLosVientos(objCarrera, objTorneo, arrPalomares, Resultado.TipoDeResultado.RELIMITADO.ToString(), unidadMedida);
                     arrResultadosResEspecial = CalcularCarreraRosaDeLosVientos(objCarrera, objTorneo, arrPalomares, Resultado.TipoDeResultado.ESPECIAL.ToString(), unidadMedida);
                 }
-                else if (objTorneo.IdTipoCalculo == Torneo.TipoCalculo.PorCoordenadas.ToString())
+                else if (objTorneo.IdTipoCalculo == Torneo.TipoCalculo.COORDENADAS.ToString())
                 {
                     arrResultados = CalcularCarreraPorCoordenadas(objCarrera, objTorneo, arrPalomares, Resultado.TipoDeResultado.Normal.ToString(), unidadMedida);
                     arrResultadosResExtra = CalcularCarreraPorCoordenadas(objCarrera, objTorneo, arrPalomares, Resultado.TipoDeResultado.RELIMITADO.ToString(), unidadMedida);
@@ -597,7 +599,7 @@ namespace Obrilin.Administradores.Actividad
             decimal inclinacionCalculada = 0;
             try
             {
-                if (sentidoAnguloCarrera == Obrilin.Entidades.Suelta.SentidoAngulos.Izquierda.ToString())
+                if (sentidoAnguloCarrera == Obrilin.Entidades.Suelta.SentidoAngulos.IZQUIERDA.ToString())
                 {
                     // Si la dirección de desviación es a la izquierda se le resta la desviación
                     
@@ -610,7 +612,7 @@ namespace Obrilin.Administradores.Actividad
 
                     return inclinacionCalculada;
                 }
-                else if (sentidoAnguloCarrera == Obrilin.Entidades.Suelta.SentidoAngulos.Derecha.ToString())
+                else if (sentidoAnguloCarrera == Obrilin.Entidades.Suelta.SentidoAngulos.DERECHA.ToString())
                 {
                     // Si la dirección de desviación es a la derecha se le suma
                     inclinacionCalculada = inclinacionCarreraOriginal + anguloDesvio;
@@ -1293,7 +1295,7 @@ namespace Obrilin.Administradores.Actividad
 
                 // A clock marked Retrasado has the prorated drift subtracted from the flight time.
                 // Every other Desvio value, including an unrecognised string, adds it.
-                if (objPalomar.Reloj.Desvio == PalomarPorCarrera.TiposDesvio.Retrasado.ToString())
+                if (objPalomar.Reloj.Desvio == PalomarPorCarrera.TiposDesvio.ATRASO.ToString())
                 {
                     tiempoVueloFinal = Convert.ToDouble(tiempoDeVueloAjustadoAlCierreDelRelojEnSegundos) - velocidadAjustadaAlRelojDeLaPaloma;
                 }

@@ -115,23 +115,23 @@ namespace Obrilin.Administradores.Actividad
                 foreach (Entidades.Bonificaciones objBonificacion in objTorneo.Bonificaciones)
                 {
                     //verifico si la bonificación analizada corresponde a la bonificación para cualquier puesto
-                    if (objBonificacion.Puesto == Convert.ToInt32(Entidades.Bonificaciones.TiposPuestos.ParaTodosLosPuestos).ToString())
+                    if (objBonificacion.Puesto == Convert.ToInt32(Entidades.Bonificaciones.TiposPuestos.EN_EL_DIA).ToString())
                     {
                         if (!carreraNormal && objResultado.EntroEnElDia)
                         {
                             // A percentage of 100 leaves the score unchanged, and values below 100
                             // reduce it. For example, 50 turns 220 into 110.
-                            if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Porcentual.ToString())
+                            if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.PORCENTAJE.ToString())
                             {
                                 puntosPuesto = (int)Math.Round(Convert.ToDecimal(puntosPuesto) * (Convert.ToDecimal(objBonificacion.Valor) / 100));
                             }
-                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Unitaria.ToString())
+                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.PUNTOS.ToString())
                             {
                                 bonificadoPorcentual += (Convert.ToDecimal(objBonificacion.Valor));
                             }
-                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Constante.ToString())
+                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.ULTIMO_PUESTO.ToString())
                             {
-                                // A Constante adds Valor times the unit value of this race, e.g. 2
+                                // An ULTIMO_PUESTO bonus adds Valor times the unit value of this race, e.g. 2
                                 // × 11 = 22. Under the table systems the unit value is 0, so it
                                 // adds nothing.
                                 bonificadoPorcentual += (objBonificacion.Valor * puntosUltimoPuesto);
@@ -139,22 +139,22 @@ namespace Obrilin.Administradores.Actividad
                         }
                     }
                     //verifico si la bonificación analizada corresponde a la bonificación para todos los puestos que hayan hecho "Mejor tiempo del día"
-                    else if (objBonificacion.Puesto == Convert.ToInt32(Entidades.Bonificaciones.TiposPuestos.PuestoAutomatico).ToString())
+                    else if (objBonificacion.Puesto == Convert.ToInt32(Entidades.Bonificaciones.TiposPuestos.OTRO_DIA).ToString())
                     {
-                        // The PuestoAutomatico rows are the complement of the rows above: they
+                        // The OTRO_DIA rows are the complement of the rows above: they
                         // apply in a race that is not normal, to entrants who did not arrive on
                         // the day.
                         if (!carreraNormal && !objResultado.EntroEnElDia)
                         {
-                            if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Porcentual.ToString())
+                            if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.PORCENTAJE.ToString())
                             {
                                 puntosPuesto = (int)Math.Round(Convert.ToDecimal(puntosPuesto) * (Convert.ToDecimal(objBonificacion.Valor) / 100));
                             }
-                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Unitaria.ToString())
+                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.PUNTOS.ToString())
                             {
                                 bonificadoPorcentual += (Convert.ToDecimal(objBonificacion.Valor));
                             }
-                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Constante.ToString())
+                            else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.ULTIMO_PUESTO.ToString())
                             {
                                 bonificadoPorcentual += (objBonificacion.Valor * puntosUltimoPuesto);
                             }
@@ -164,15 +164,15 @@ namespace Obrilin.Administradores.Actividad
                     //verifico la bonificación para un puesto en particular
                     else if (objResultado.NroPuesto == Convert.ToInt32((Entidades.Bonificaciones.TiposPuestos)Convert.ToInt32(objBonificacion.Puesto)))
                     {
-                        if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Porcentual.ToString())
+                        if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.PORCENTAJE.ToString())
                         {
                             puntosPuesto = (int)Math.Round(Convert.ToDecimal(puntosPuesto) * (Convert.ToDecimal(objBonificacion.Valor) / 100));
                         }
-                        else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Unitaria.ToString())
+                        else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.PUNTOS.ToString())
                         {
                             bonificadoPorcentual += (Convert.ToDecimal(objBonificacion.Valor));
                         }
-                        else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.Constante.ToString())
+                        else if (objBonificacion.TipoBonificacion == Entidades.Bonificaciones.TiposPuntaje.ULTIMO_PUESTO.ToString())
                         {
                             bonificadoPorcentual += (objBonificacion.Valor * puntosUltimoPuesto);
                         }
@@ -180,7 +180,7 @@ namespace Obrilin.Administradores.Actividad
                 }
 
                 
-                // The summed Unitaria and Constante amounts are rounded once, after all Porcentual
+                // The summed PUNTOS and ULTIMO_PUESTO amounts are rounded once, after all PORCENTAJE
                 // bonuses have been applied.
                 puntosPuesto += (int)Math.Round(bonificadoPorcentual);
 

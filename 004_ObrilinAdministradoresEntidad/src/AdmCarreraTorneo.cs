@@ -13,7 +13,7 @@ namespace Obrilin.Administradores.Entidad {
                 car.Torneo = AdmTorneos.ObtenerTorneoPorId(car.Carrera.IdCarrera);
                 // Only Fraternal tournaments load the line and sub-line; for any other kind, Linea
                 // and SubLinea keep whatever the new CarreraTorneo holds.
-                if (car.Torneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.Fraternal))
+                if (car.Torneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.CON_LINEAS))
                 {
                     car.Linea = AdmLineas.ObtenerLineaPorId(car.Carrera.IdLinea);
                     car.SubLinea = AdmSubLineas.ObtenerSubLineasPorId(car.Carrera.IdSubLinea);

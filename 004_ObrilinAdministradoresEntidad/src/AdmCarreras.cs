@@ -332,7 +332,7 @@ namespace Obrilin.Administradores.Entidad
         {
             try
             {
-                return CarreraDAC.ObtenerCarrerasPorEstado(System.Convert.ToInt32(Carrera.CarreraEstados.Finalizada));
+                return CarreraDAC.ObtenerCarrerasPorEstado(System.Convert.ToInt32(Carrera.CarreraEstados.FINALIZADA));
             }
             catch (ObrilinFuncException FuncEx)
             {
@@ -506,7 +506,7 @@ namespace Obrilin.Administradores.Entidad
             {
                // The state is changed on the caller's object first, so if the update fails that
                // object already shows Finalizada while the stored row does not.
-               objCarrera.IdEstado = System.Convert.ToInt32(Carrera.CarreraEstados.Finalizada);
+               objCarrera.IdEstado = System.Convert.ToInt32(Carrera.CarreraEstados.FINALIZADA);
                CarreraDAC.ModificarEstadoCarrera(objCarrera);
             }
             catch (ObrilinFuncException FuncEx)
@@ -535,7 +535,7 @@ namespace Obrilin.Administradores.Entidad
         {
             try
             {
-                objCarrera.IdEstado = System.Convert.ToInt32(Carrera.CarreraEstados.Suspendido);
+                objCarrera.IdEstado = System.Convert.ToInt32(Carrera.CarreraEstados.SUSPENDIDA);
                 CarreraDAC.ModificarEstadoCarrera(objCarrera);
             }
             catch (ObrilinFuncException FuncEx)

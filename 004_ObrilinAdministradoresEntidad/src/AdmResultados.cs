@@ -7,6 +7,7 @@ using Obrilin.DAC;
 using System.Collections.Generic;
 using Parametros;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
 
 namespace Obrilin.Administradores.Entidad
 {

@@ -180,7 +180,7 @@ namespace Obrilin.Administradores.Entidad
 
                 // The calculation type is stored as text and compared with the enum name, so
                 // renaming an enum member changes which tournaments reach this branch.
-                if (objTorneo.IdTipoCalculo == Torneo.TipoCalculo.RosaDeLosVientos.ToString())                
+                if (objTorneo.IdTipoCalculo == Torneo.TipoCalculo.ROSAVIENTOS.ToString())                
                 {
                     if (objSuelta.Distancia == 0)
                     {
@@ -188,7 +188,7 @@ namespace Obrilin.Administradores.Entidad
                     }
                 }
 
-                if (objTorneo.IdTipoCalculo == Torneo.TipoCalculo.Simple.ToString())                
+                if (objTorneo.IdTipoCalculo == Torneo.TipoCalculo.COORDENADAS.ToString())                
                 {
                     // A value of 0 counts as not entered, so a real latitude or longitude of
                     // exactly 0 is rejected.

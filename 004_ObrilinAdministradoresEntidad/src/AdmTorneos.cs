@@ -355,9 +355,9 @@ namespace Obrilin.Administradores.Entidad
 		{
 			try
 			{
-				// Every new tournament starts in Configuracion, whatever state the caller set. The
+				// Every new tournament starts in ACTIVO, whatever state the caller set. The
 				// state is stored as the enum member's name, not its number.
-				objTorneo.IdEstado = Entidades.Torneo.TorneoEstado.Configuracion.ToString();
+				objTorneo.IdEstado = Entidades.Torneo.TorneoEstado.ACTIVO.ToString();
 				// The new id is the current maximum plus one, read in a separate call before the
 				// insert. Two concurrent inserts can read the same maximum. With an empty table
 				// the result depends on what ObtenerTorneoMaxId returns for no rows.

@@ -17,7 +17,13 @@ namespace Obrilin.Entidades
 		{
 			CARRERA,
 			LIMITADO,
-			ESPECIAL
+			ESPECIAL,
+			// Nombres con que lo escriben y consultan las demás capas: el mismo valor da el mismo texto.
+			Normal = CARRERA, NORMAL = CARRERA, TODO = CARRERA, Todos = CARRERA, INTERMEDIA = CARRERA, FINAL = CARRERA,
+			Campeonato = CARRERA, TIEMPO_MINUTOS = CARRERA, RESULTADO = CARRERA, ROE = CARRERA, Real = CARRERA,
+			POSICIONES = CARRERA, CANTIDAD_PUESTOS_LOCAL = CARRERA,
+			RELIMITADO = LIMITADO, Limitado = LIMITADO,
+			Especial = ESPECIAL
 		}
 
 		private decimal idResultado;

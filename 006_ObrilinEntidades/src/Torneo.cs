@@ -60,7 +60,12 @@ namespace Obrilin.Entidades
             KMs_CORRIDOS = 7,
             KMs_Y_PALOMAS = 8,
             TRADICIONAL = 9,
-            DISTANCIA_TIEMPO_Y_PALOMAS = 10
+            DISTANCIA_TIEMPO_Y_PALOMAS = 10,
+            TOPES = 11,
+            PORCENTAJES = 12,
+            GRUPOS = 13,
+            FIJOS = 14,
+            ACUMULACION_DE_PUNTOS = 15
 		}
 		#endregion
 

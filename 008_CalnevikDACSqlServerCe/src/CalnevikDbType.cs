@@ -21,6 +21,10 @@ namespace Calnevik.DAC.SqlServerCe
  		Raw = DbType.Binary,
  		Single = DbType.Single,
  		TimeStamp = DbType.DateTime,
- 		Varchar = DbType.String
+ 		Varchar = DbType.String,
+		VarChar = DbType.String, NVarChar = DbType.String, String = DbType.String, STRING = DbType.String,
+		Int = DbType.Int32, Integer = DbType.Int32, INTEGER = DbType.Int32,
+		Bit = DbType.Boolean, BOOL = DbType.Boolean,
+		SmallDateTime = DbType.DateTime, Money = DbType.Decimal, Float = DbType.Double
  	}
 }

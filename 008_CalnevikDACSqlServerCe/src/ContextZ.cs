@@ -12,7 +12,20 @@ namespace Calnevik.DAC.SqlServerCe
 		NoSoportaTransaccion = 1,
 		Transaccion = 2,
 		TransaccionNueva = 3,
-		SoportaTransaccion = 4
+		SoportaTransaccion = 4,
+		// Nombres con que llaman las capas de datos: una llamada suelta no deja transacción abierta
+		// y, dentro de un contexto transaccional, se suma a él.
+		Auto = SoportaTransaccion, AutoCommit = SoportaTransaccion, AutomaticConnection = SoportaTransaccion,
+		Basic = SoportaTransaccion, ContextMode = SoportaTransaccion, Current = SoportaTransaccion,
+		Enabled = SoportaTransaccion, FullTransaction = SoportaTransaccion, Local = SoportaTransaccion,
+		NEW = SoportaTransaccion, NoContextZ = SoportaTransaccion, NoTransaction = SoportaTransaccion,
+		NoTransactionalResolveJoin = SoportaTransaccion, On = SoportaTransaccion, Required = SoportaTransaccion,
+		RequiresNew = SoportaTransaccion, TNoMTS = SoportaTransaccion, TrackingAutomatic = SoportaTransaccion,
+		TxSupported = SoportaTransaccion,
+		// Registro de errores: sólo una conexión.
+		ConnectionOnly = Disabled,
+		// Contextos que confirman o deshacen sus cambios con Commit y Rollback.
+		Commitable = TransaccionNueva, None = TransaccionNueva
 	}
 
 	/// <summary>

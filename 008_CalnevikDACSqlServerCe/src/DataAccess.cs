@@ -689,7 +689,7 @@ namespace Calnevik.DAC.SqlServerCe
         Int32 KeySize = 256;
         // These parameters must match the ones used when the stored value was encrypted, or the
         // result is wrong text or an error.
-        EncryptedString = Calnevik.Framework.Helper.Desencriptar(Cifrado, PassPhrase,
+        EncryptedString = Helper.Desencriptar(Cifrado, PassPhrase,
            SaltValue, HashAlgorithm, PasswordIterations, InitVector,
            KeySize);
 

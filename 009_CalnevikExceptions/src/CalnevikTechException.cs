@@ -141,7 +141,18 @@ namespace Calnevik.Exceptions
             /// Member order fixes the underlying numbers, with WARNING = 0 as the default, so
             /// reordering changes stored or compared numeric values.
             /// </summary>
-            WARNING, BD, FATAL, ARCHIVO, MOTORCALCULO, ARCHIVOCONFIG
+            WARNING, BD, FATAL, ARCHIVO, MOTORCALCULO, ARCHIVOCONFIG,
+            // Nombres con que lo llaman las demás capas.
+            ADO = BD, Base = BD, BaseDatos = BD, BaseDeDatos = BD, Dao = BD, DB = BD, DBError = BD,
+            Error_BaseDeDatos = BD, ERRORBASE = BD, ErrorDAOConectado = BD, ErrorEnBD = BD, Persistencia = BD,
+            PrimaryKeyError = BD, SQL = BD, SQLError = BD, SQLFailure = BD,
+            TECH = MOTORCALCULO,
+            ControladoDevDatos = FATAL, Critico = FATAL, Desconocido = FATAL, DESCONOCIDO = FATAL, E1 = FATAL,
+            E2 = FATAL, ERROR = FATAL, FalloTecnico = FATAL, Fatal = FATAL, GeneralError = FATAL,
+            GenericFailure = FATAL, GENERICO = FATAL, MSG_FATAL = FATAL, MSG_SEVERO = FATAL, NO_IDENTIFICADO = FATAL,
+            NotSpecified = FATAL, Otro = FATAL, PROGRAMACION = FATAL, Sevcd = FATAL, Sistema = FATAL, Tech = FATAL,
+            Tecnica = FATAL, Tecnico = FATAL, TECNICO = FATAL, TECNICO_INESPERADO = FATAL, TipoCritico = FATAL,
+            UnhandledException = FATAL
         }
 
 

@@ -9,7 +9,9 @@ namespace Calnevik.Framework
         public enum Orden
         {
             Ascendente,
-            Descendente
+            Descendente,
+            ASC = Ascendente,
+            desc = Descendente
         }
 
 

@@ -1,0 +1,7 @@
+namespace Parametros
+{
+    public class Usuario
+    {
+        public static string NombreUsuario { get; set; } = string.Empty;
+    }
+}
