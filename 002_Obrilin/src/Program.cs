@@ -10,6 +10,7 @@ namespace Obrilin
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Parametros.ParametrosBase.StrConn = System.Configuration.ConfigurationManager.AppSettings["CalnevikSqlServerCeConnString"];
             
                 // The main window starts only after the modal splash closes, and the splash is
                 // disposed before that.

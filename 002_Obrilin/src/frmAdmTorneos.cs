@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using Calnevik.WinControls;
 using Calnevik.Exceptions;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
 using Calnevik.WinControls.MessageBoxEx;
 using Obrilin.Entidades;
 using Obrilin.Exceptions;

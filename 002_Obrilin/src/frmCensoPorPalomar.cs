@@ -7,6 +7,7 @@ using DevAge.Drawing.VisualElements;
 using DevAge.Drawing;
 using Obrilin.Administradores.Entidad;
 using Calnevik.Framework;
+using Resultado = Calnevik.Framework.Resultado;
 using Calnevik.WinControls.MessageBoxEx;
 using Obrilin;
 using Obrilin.Exceptions;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Obrilin.Entidades;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
 using Obrilin.Administradores.Actividad;
 
 namespace Obrilin

@@ -68,6 +68,8 @@ namespace Obrilin
 				frmLogin frmLogin = new frmLogin();
 				if (frmLogin.ShowDialog() == DialogResult.OK)
 				{
+					this.objUsuario = frmLogin.Usuario;
+					this.stbPanelUsuario.Text = this.objUsuario.UserName;
 					// The form is registered with GestionFormularios before the menu exists, so it
 					// is in place before any option can open a child window.
 					GestionFormularios.SetFormPrincipalMDI(this);
@@ -116,11 +118,20 @@ namespace Obrilin
 			
 			Calnevik.WinControls.MenuItem.MenuItem mnuAdmVientos = new Calnevik.WinControls.MenuItem.MenuItem("Administración de Vientos",new System.EventHandler(Menu_onClick));
 			mnuAdmVientos.CodeOption = "mnuAdmVientos";
+			mnuOpciones.MenuItems.Add(mnuAdmVientos);
 
 			Calnevik.WinControls.MenuItem.MenuItem mnuEvento = new Calnevik.WinControls.MenuItem.MenuItem("Administración de Ciudades",new System.EventHandler(Menu_onClick));
 			// The switch matches this string, not the variable name.
 			mnuEvento.CodeOption = "mnuCiudades";
 			mnuOpciones.MenuItems.Add(mnuEvento);
+
+			Calnevik.WinControls.MenuItem.MenuItem mnuCerrarSesion = new Calnevik.WinControls.MenuItem.MenuItem("Cerrar Sesión",new System.EventHandler(Menu_onClick));
+			mnuCerrarSesion.CodeOption = "mnuCerrarSesion";
+			mnuOpciones.MenuItems.Add(mnuCerrarSesion);
+
+			Calnevik.WinControls.MenuItem.MenuItem mnuSalir = new Calnevik.WinControls.MenuItem.MenuItem("Salir",new System.EventHandler(Menu_onClick));
+			mnuSalir.CodeOption = "mnuSalir";
+			mnuOpciones.MenuItems.Add(mnuSalir);
 
 			// Items are appended after the designer's blank item at index 0, so sections appear in
 			// the order of these Add calls.
@@ -150,6 +161,8 @@ namespace Obrilin
 			Calnevik.WinControls.MenuItem.MenuItem mnuCalcularDistancia = new Calnevik.WinControls.MenuItem.MenuItem("Calcular Distancia por Coordenadas",new System.EventHandler(Menu_onClick));
 			mnuCalcularDistancia.CodeOption = "mnuCalcularDistancias";
 			mnuHerramientas.MenuItems.Add(mnuCalcularDistancia);
+
+			mnuPrincipal.MenuItems.Add(mnuHerramientas);
 			#endregion Sección Herramientas
 
 
@@ -174,6 +187,7 @@ namespace Obrilin
 			
 			Calnevik.WinControls.MenuItem.MenuItem mnuResultadosPalomas = new Calnevik.WinControls.MenuItem.MenuItem("Resultados Por Paloma",new System.EventHandler(Menu_onClick));
 			mnuResultadosPalomas.CodeOption = "mnuResultadosPalomas";
+			mnuResultados.MenuItems.Add(mnuResultadosPalomas);
 
 			mnuPrincipal.MenuItems.Add(mnuResultados);
 			#endregion Sección Resultados
@@ -196,12 +210,15 @@ namespace Obrilin
 
 			Calnevik.WinControls.MenuItem.MenuItem mnuPuntosPers = new Calnevik.WinControls.MenuItem.MenuItem("Puntos Personalizados",new System.EventHandler(Menu_onClick));
 			mnuPuntosPers.CodeOption = "mnuPuntosPersonalizados";
+			mnuConfiguracion.MenuItems.Add(mnuPuntosPers);
 
 			Calnevik.WinControls.MenuItem.MenuItem mnuBackUpBD = new Calnevik.WinControls.MenuItem.MenuItem("Copia de Respaldo de Base de Datos",new System.EventHandler(Menu_onClick));
 			mnuBackUpBD.CodeOption = "mnuBackUpBD";
+			mnuConfiguracion.MenuItems.Add(mnuBackUpBD);
 
 			Calnevik.WinControls.MenuItem.MenuItem mnuRestaurarBD = new Calnevik.WinControls.MenuItem.MenuItem("Restaurar Base de Datos desde Copia de Respaldo",new System.EventHandler(Menu_onClick));
 			mnuRestaurarBD.CodeOption = "mnuRestaurarBD";
+			mnuConfiguracion.MenuItems.Add(mnuRestaurarBD);
 
 			mnuPrincipal.MenuItems.Add(mnuConfiguracion);
 			#endregion Sección Configuración
@@ -233,7 +250,7 @@ namespace Obrilin
 						GestionFormularios.AbrirFormulario(typeof(frmPalomaresOriginal));
 						break;
 					case "mnuAdmVientos":
-						GestionFormularios.AbrirFormulario(typeof(frmAdmVientosOriginal));
+						GestionFormularios.AbrirFormulario(typeof(frmAdmVientos));
 						break;
 					case "mnuEvento":
 						GestionFormularios.AbrirFormulario(typeof(frmCalcularCarrera));

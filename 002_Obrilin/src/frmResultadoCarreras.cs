@@ -9,6 +9,8 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Calnevik.Exceptions;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
+using Parametro = Obrilin.Entidades.Parametro;
 using Calnevik.WinControls;
 
 using Obrilin.Administradores.Entidad;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Calnevik.Exceptions;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
 using Calnevik.WinControls;
 using Calnevik.WinControls.MessageBoxEx;
 using Obrilin.Administradores.Actividad;

@@ -14,6 +14,7 @@ using iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Calnevik.Framework;
+using Resultado = Obrilin.Entidades.Resultado;
 using Obrilin.Administradores.Actividad;
 
 

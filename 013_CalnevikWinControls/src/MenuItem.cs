@@ -1,0 +1,22 @@
+using System;
+
+namespace Calnevik.WinControls.MenuItem
+{
+    /// <summary>
+    /// Opción de menú que guarda el código con el que se identifica al hacer clic
+    /// </summary>
+    public class MenuItem : System.Windows.Forms.MenuItem
+    {
+        /// <summary>
+        /// Crea la opción con su texto y el manejador del clic
+        /// </summary>
+        public MenuItem(string text, EventHandler onClick) : base(text, onClick)
+        {
+        }
+
+        /// <summary>
+        /// Código de la opción
+        /// </summary>
+        public string CodeOption { get; set; }
+    }
+}
