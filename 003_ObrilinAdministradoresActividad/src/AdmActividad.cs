@@ -413,6 +413,8 @@ namespace Obrilin.Administradores.Actividad
                     }
                     context.Commit();
                 }
+                else
+                    context.Rollback();
 
                 return resultado;
                 

@@ -25,7 +25,7 @@ namespace Calnevik.DAC.SqlServerCe
 		// Registro de errores: sólo una conexión.
 		ConnectionOnly = Disabled,
 		// Contextos que confirman o deshacen sus cambios con Commit y Rollback.
-		Commitable = TransaccionNueva, None = TransaccionNueva
+		Commitable = Transaccion, None = Transaccion
 	}
 
 	/// <summary>
@@ -158,8 +158,8 @@ namespace Calnevik.DAC.SqlServerCe
                     external = false;
                     break;
                 }
-                //Transacciones
-                if (parent.txMode == TXMode.Transaccion || parent.txMode == TXMode.TransaccionNueva)
+                //Transacciones: una ya confirmada o deshecha no contiene a la nueva
+                if ((parent.txMode == TXMode.Transaccion || parent.txMode == TXMode.TransaccionNueva) && parent.transaction != null)
                 {
                     external = true;
                     break;

@@ -17,6 +17,7 @@ namespace Obrilin.Tests
     public abstract class BaseDeDatos
     {
         private static readonly string Limpia = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Obrilin.limpia.db");
+        private static bool hecha;
 
         protected BaseDeDatos()
         {
@@ -24,8 +25,9 @@ namespace Obrilin.Tests
             // Los contextos que el programa deja abiertos se cierran antes de cambiar el archivo.
             Stack contextos = CallContext.GetData("TX_CTX") as Stack;
             while (contextos != null && contextos.Count > 0) ((ContextZ)contextos.Peek()).Dispose();
-            if (!File.Exists(Limpia))
+            if (!hecha)
             {
+                File.Delete(Limpia);
                 using (SqliteConnection cn = new SqliteConnection("Data Source=" + Limpia))
                 {
                     cn.Open();
@@ -33,7 +35,9 @@ namespace Obrilin.Tests
                     cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Obrilin.sql"));
                     cmd.ExecuteNonQuery();
                 }
+                hecha = true;
             }
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Obrilin.db"));
             File.Copy(Limpia, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Obrilin.db"), true);
         }
 
