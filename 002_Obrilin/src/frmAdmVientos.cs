@@ -241,9 +241,26 @@ namespace Obrilin
                     throw new ObrilinFuncException("Debe Seleccionar un viento");
 
                 SourceGrid.Grid.GridRow oRow = grid1.Rows[aRegiones[0]];
-              
-               
-                
+
+                // Every row whose cells differ from its wind (the row's RowSource, so a sorted grid
+                // still matches) is saved; column 0 (Carrera Desde) is read-only.
+                for (int i = 1; i <= arrSource.Count; i++)
+                {
+                    Viento oViento = (Viento)grid1.Rows[i].RowSource;
+                    string vientoDesde = Convert.ToString(grid1[i, 1].Value);
+                    string intensidad = Convert.ToString(grid1[i, 2].Value);
+                    decimal ajuste = Convert.ToDecimal(grid1[i, 3].Value);
+                    string direccion = Convert.ToString(grid1[i, 4].Value);
+                    if (vientoDesde != oViento.VientoDesde || intensidad != oViento.Intensidad || ajuste != oViento.Ajuste || direccion != oViento.DireccionDesviacion)
+                    {
+                        oViento.VientoDesde = vientoDesde;
+                        oViento.Intensidad = intensidad;
+                        oViento.Ajuste = ajuste;
+                        oViento.DireccionDesviacion = direccion;
+                        AdmVientos.ModificarViento(oViento);
+                    }
+                }
+                MessageBox.Show("Se guardaron los cambios", "Obrilin");
             }
             catch (ObrilinFuncException oEx)
             {
@@ -333,7 +350,6 @@ namespace Obrilin
                 //Preparo la selección
                
                 grid1.SelectionMode = SourceGrid.GridSelectionMode.Row;
-                // With single selection, Guardar only ever reads the first selected row.
                 grid1.Selection.EnableMultiSelection = false;
 
                 //Defino un editor para las celdas de solo texto
@@ -356,6 +372,7 @@ namespace Obrilin
                     grid1[i, 3] = new SourceGrid.Cells.Cell(oViento.Ajuste, typeof(decimal));
                     grid1[i, 4] = new SourceGrid.Cells.Cell(oViento.DireccionDesviacion, cmbbxDireccion);
                     grid1[i, 4].View = SourceGrid.Cells.Views.ComboBox.Default;
+                    grid1.Rows[i].RowSource = oViento;
                 }
 
                 // Cells are sized after all rows exist, so widths fit the loaded content.

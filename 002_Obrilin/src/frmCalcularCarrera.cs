@@ -219,7 +219,7 @@ namespace Obrilin
           this.radButton1.InnerBorderColor = System.Drawing.Color.LightGray;
           this.radButton1.InnerBorderColor_Focus = System.Drawing.Color.LightBlue;
           this.radButton1.InnerBorderColor_MouseOver = System.Drawing.Color.Gold;
-          this.radButton1.Location = new System.Drawing.Point(14, 428);
+          this.radButton1.Location = new System.Drawing.Point(180, 428);
           this.radButton1.Name = "radButton1";
           this.radButton1.OffsetPressedContent = true;
           this.radButton1.Size = new System.Drawing.Size(159, 24);
@@ -310,6 +310,7 @@ namespace Obrilin
           this.BodyForeColor = System.Drawing.Color.LightBlue;
           this.ClientSize = new System.Drawing.Size(796, 468);
           this.Controls.Add(this.calnevikButton1);
+          this.Controls.Add(this.radButton1);
           this.Controls.Add(this.label3);
           this.Controls.Add(this.label2);
           this.Controls.Add(this.label1);

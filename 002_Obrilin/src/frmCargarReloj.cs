@@ -387,7 +387,7 @@ namespace Obrilin
 								txtFechaApertura.Value = objPalomar.Reloj.FechaApertura;
 								txtHoraApertura.Value = objPalomar.Reloj.HoraApertura;
 								txtValor.Value = objPalomar.Reloj.Valor;
-								this.cmbIntensidad.SelectedText = objPalomar.Reloj.Desvio;
+								this.cmbIntensidad.SelectedValue = objPalomar.Reloj.Desvio;
 						}
 						lblNombrePalomar.Text = objPalomar.Nombre;
 				}

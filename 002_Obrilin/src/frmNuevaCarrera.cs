@@ -396,6 +396,7 @@ namespace Obrilin
                     // selected item, which is why that handler checks for null before loading
                     // sub-lines.
                     cmbLineas.DataSource = null;
+                    cmbSubLineas.DataSource = null;
 
                     System.Collections.ArrayList Lineas = AdmLineas.ObtenerLineasPorIdTorneo(Torneo.IdTorneo);
 
@@ -405,7 +406,6 @@ namespace Obrilin
                         cmbLineas.ValueMember = "IdLinea";
                         cmbLineas.DisplayMember = "Nombre";
                     }
-                    cmbSubLineas.DataSource = null;
                 }
                 else
                 {

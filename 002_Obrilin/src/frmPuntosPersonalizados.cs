@@ -65,6 +65,7 @@ namespace Obrilin
                 if (objPuntosPersonalizados != null)
                 {
                     txtNombreClub.Text = objPuntosPersonalizados.Valor1;
+                    txtFormula.Text = objPuntosPersonalizados.Valor2;
                 }
             }
             catch (Exception ex)
@@ -94,8 +95,9 @@ namespace Obrilin
                     // example, a highest id of 41 gives 42.
                     objPuntosPersonalizados.IdParametro = Obrilin.Administradores.Entidad.AdmParametro.ObtenerParametroMaxId() + 1;
                     objPuntosPersonalizados.Nombre = "Configuraciones";
-                    objPuntosPersonalizados.Parametro1 = "NombreClub";
+                    objPuntosPersonalizados.Parametro1 = "PuntosPersonalizados";
                     objPuntosPersonalizados.Valor1 = txtNombreClub.Text;
+                    objPuntosPersonalizados.Valor2 = txtFormula.Text;
                    
                     Obrilin.Administradores.Entidad.AdmParametro.InsertarParametro(objPuntosPersonalizados);
                 }
@@ -103,6 +105,7 @@ namespace Obrilin
                 {
 
                     objPuntosPersonalizados.Valor1 = txtNombreClub.Text; 
+                    objPuntosPersonalizados.Valor2 = txtFormula.Text;
                     Obrilin.Administradores.Entidad.AdmParametro.ModificarParametro(objPuntosPersonalizados);
                 }
                 MessageBox.Show("Se guardaron los cambios exitosamente", "Obrilin");

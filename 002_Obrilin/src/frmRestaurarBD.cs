@@ -3,6 +3,7 @@ namespace Obrilin
     using System;
     using System.ComponentModel;
     using System.Data.SqlClient;
+    using System.Data.SqlServerCe;
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
@@ -82,16 +83,16 @@ namespace Obrilin
                     // is spliced into the text with single quotes doubled. A null catalog becomes
                     // an empty name.
                     str5 = str5.Replace("$DBNAME$", (str2.InitialCatalog ?? string.Empty).Replace("'", "''"));
-                    using(SqlConnection connection = new SqlConnection(str3.ConnectionString))
+                    using(SqlCeConnection connection = new SqlCeConnection(str3.ConnectionString))
                     {
                         try
                         {
                             connection.Open();
                             // Must run before the restore on the same connection. Otherwise
                             // sessions still open in the database block the RESTORE.
-                            SqlCommand command = new SqlCommand(str5, connection);
+                            SqlCeCommand command = new SqlCeCommand(str5, connection);
                             command.ExecuteNonQuery();
-                            SqlCommand command2 = new SqlCommand(cmdText, connection);
+                            SqlCeCommand command2 = new SqlCeCommand(cmdText, connection);
                             command2.Parameters.AddWithValue("@NombreBD", str2.InitialCatalog ?? string.Empty);
                             // Uses the raw text rather than the trimmed value that was checked
                             // above, so surrounding spaces reach the server path.

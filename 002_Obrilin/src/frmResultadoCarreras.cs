@@ -1190,10 +1190,12 @@ namespace Obrilin
 
                     ((GridViewTextBoxColumn)radGridView1.Columns["Auxiliar"]).IsVisible = true;
                     // Outside the wind-rose calculation, the displayed distance is recomputed from
-                    // the release point's degrees, minutes and seconds, replacing the stored
+                    // the release point's degrees, minutes and seconds (the entity gives a southern
+                    // point's minutes and seconds negative too; the conversion takes the sign from
+                    // the degrees alone), replacing the stored
                     // Distancia shown earlier. It is formatted with three decimals, for example
                     // 512.347. The PDF reads txtDistancia, so it prints this recomputed value.
-                    txtDistancia.Text = AdmCalculo.CalcularDistanciaDesdeCiudadRefHastaPunto(objCarrera.Suelta.LatitudGrado, objCarrera.Suelta.LatitudMinuto, objCarrera.Suelta.LatitudSegundo, objCarrera.Suelta.LongitudGrado, objCarrera.Suelta.LongitudMinuto, objCarrera.Suelta.LongitudSegundo).ToString("0.000");
+                    txtDistancia.Text = AdmCalculo.CalcularDistanciaDesdeCiudadRefHastaPunto(objCarrera.Suelta.LatitudGrado, Math.Abs(objCarrera.Suelta.LatitudMinuto), Math.Abs(objCarrera.Suelta.LatitudSegundo), objCarrera.Suelta.LongitudGrado, Math.Abs(objCarrera.Suelta.LongitudMinuto), Math.Abs(objCarrera.Suelta.LongitudSegundo)).ToString("0.000");
                 }
                 /////////////////////////////////////////////////////////////////////////////////////////////////////////////////////
 
@@ -1249,10 +1251,9 @@ namespace Obrilin
 
                 // The bird number is read from the column named "NroPaloma".
                 int nroPaloma = Convert.ToInt32(radGridView1.CurrentRow.Cells["NroPaloma"].Value);
-                // Index 2 is the third column in AddRange order, which is the bird-number column
-                // and not the loft name. Reordering the grid columns changes which value is passed
-                // here.
-                string nombrePalomar = radGridView1.CurrentRow.Cells[2].Value.ToString();
+                // Index 1 is the loft-name column in AddRange order. Reordering the grid columns
+                // changes which value is passed here.
+                string nombrePalomar = radGridView1.CurrentRow.Cells[1].Value.ToString();
 
                 frmResultadosPorPaloma frm = new frmResultadosPorPaloma(nroPaloma, nombrePalomar, null, null, null, null, string.Empty, string.Empty);
                 frm.StartPosition = FormStartPosition.CenterParent;

@@ -214,7 +214,7 @@ namespace Obrilin
                 {
                     // IdPalomar is a hidden column but is still present in the row's cells.
                     Int32 IdPalomar = Convert.ToInt32(radGridView1.CurrentRow.Cells["IdPalomar"].Value);
-                    string nombre = radGridView1.CurrentRow.Cells[1].Value.ToString();
+                    string nombre = radGridView1.CurrentRow.Cells[2].Value.ToString();
 
                     frmResultadosPorPaloma detalle;
                     // Exactly one of the championship, line or category ids is passed, matching

@@ -1118,20 +1118,16 @@ namespace Obrilin.Administradores.Actividad
 
         /// <summary>
         /// Formats seconds as H:M:S with unpadded fields. Example: 3725 gives "1:2:5". Seconds are
-        /// rounded, so 59.6 s shows as "0:0:60".
+        /// rounded first and split by remainders, so 59.6 s shows as "0:1:0" and 3000 s as "0:50:0".
         /// </summary>
         public static string ConvertirSegundosaString(decimal segundos)
         {
             try
             {
-                decimal tiempoHora = Convert.ToDecimal(segundos) / 3600;
-                string tiempoHorasString = decimal.Truncate(tiempoHora).ToString() + ":";
-
-                decimal tiempoMinutos = ((tiempoHora) - (decimal.Truncate(tiempoHora))) * 60;
-                tiempoHorasString += decimal.Truncate(tiempoMinutos).ToString() + ":";
-
-                decimal tiempoSegundos = (tiempoMinutos - (decimal.Truncate(tiempoMinutos))) * 60;
-                tiempoHorasString += Math.Round(tiempoSegundos, 0).ToString();
+                decimal totalSegundos = Math.Round(segundos, 0);
+                string tiempoHorasString = decimal.Truncate(totalSegundos / 3600).ToString() + ":";
+                tiempoHorasString += decimal.Truncate(totalSegundos % 3600 / 60).ToString() + ":";
+                tiempoHorasString += (totalSegundos % 60).ToString();
 
                 return tiempoHorasString;
             }

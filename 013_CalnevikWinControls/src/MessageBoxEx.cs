@@ -67,8 +67,6 @@ namespace Calnevik.WinControls.MessageBoxEx
                 ventana.MaximizeBox = false;
                 ventana.ShowInTaskbar = false;
                 ventana.StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
-                ventana.AutoSize = true;
-                ventana.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
                 FlowLayoutPanel cuerpo = new FlowLayoutPanel();
                 cuerpo.FlowDirection = FlowDirection.TopDown;
@@ -83,10 +81,13 @@ namespace Calnevik.WinControls.MessageBoxEx
 
                 FlowLayoutPanel botonera = new FlowLayoutPanel();
                 botonera.AutoSize = true;
+                // Sin botones agregados, uno para cerrar el mensaje.
+                if (botones.Count == 0) botones.Add(new MessageBoxExButton("Aceptar", null, true));
                 foreach (MessageBoxExButton boton in botones)
                 {
                     Button btn = new Button();
                     btn.Text = boton.Texto;
+                    btn.AutoSize = true;
                     btn.Click += delegate { resultado = boton.Valor; ventana.Close(); };
                     botonera.Controls.Add(btn);
                     if (boton.EsCancelar)
@@ -97,6 +98,7 @@ namespace Calnevik.WinControls.MessageBoxEx
                 }
                 cuerpo.Controls.Add(botonera);
                 ventana.Controls.Add(cuerpo);
+                ventana.ClientSize = cuerpo.PreferredSize;
                 ventana.ShowDialog(owner);
             }
             return resultado;

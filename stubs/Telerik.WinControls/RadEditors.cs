@@ -30,6 +30,17 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        // The designer gives the picker its name as text; only a text that reads as a date sets the value.
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                DateTime fecha;
+                if (DateTime.TryParse(value, culture, DateTimeStyles.None, out fecha)) base.Text = value;
+            }
+        }
+
         // The picker always shows a date, so the date standing for "no date" is kept and changes nothing.
         public DateTime NullDate { get; set; }
 

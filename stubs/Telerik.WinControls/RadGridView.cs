@@ -167,7 +167,8 @@ namespace Telerik.WinControls.UI
             lista.ValueMember = columna.ValueMember;
             lista.DataSource = columna.DataSource;
             lista.Tag = grilla[e.ColumnIndex, e.RowIndex];
-            lista.SelectedValue = grilla[e.ColumnIndex, e.RowIndex].Value;
+            object valor = grilla[e.ColumnIndex, e.RowIndex].Value;
+            if (valor == null) lista.SelectedIndex = -1; else lista.SelectedValue = valor;
             lista.Bounds = grilla.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             lista.Visible = true;
             lista.Focus();

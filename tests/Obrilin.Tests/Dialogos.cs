@@ -37,10 +37,16 @@ namespace Obrilin.Tests
             return textos;
         }
 
-        /// <summary>Contesta pulsando el botón con ese texto.</summary>
+        /// <summary>Contesta pulsando el botón con ese texto, después de que el temporizador vuelve.</summary>
         public static Action<Form> Pulsar(string texto)
         {
-            return ventana => Controles<Button>(ventana).First(b => b.Text.Replace("&", "") == texto).PerformClick();
+            return ventana => Despues(ventana, () => Controles<Button>(ventana).First(b => b.Text.Replace("&", "") == texto).PerformClick());
+        }
+
+        /// <summary>Hace algo en la ventana desde su propio ciclo de mensajes, fuera del temporizador.</summary>
+        public static void Despues(Form ventana, Action accion)
+        {
+            ventana.BeginInvoke(accion);
         }
 
         /// <summary>El título y todo el texto que muestra la ventana.</summary>
