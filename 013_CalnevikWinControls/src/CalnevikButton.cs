@@ -39,6 +39,15 @@ namespace Calnevik.WinControls
         public bool StretchImage { get; set; }
         #endregion
 
+        /// <summary>
+        /// El escalado automático del formulario no achica el alto del botón, que sin su alto de
+        /// diseño deja de mostrar el texto
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(new SizeF(factor.Width, Math.Max(factor.Height, 1f)), specified);
+        }
+
         #region Estados
         /// <summary>
         /// Pone en Image la imagen del estado actual
