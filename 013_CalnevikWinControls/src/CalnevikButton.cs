@@ -40,12 +40,14 @@ namespace Calnevik.WinControls
         #endregion
 
         /// <summary>
-        /// El escalado automático del formulario no achica el alto del botón, que sin su alto de
-        /// diseño deja de mostrar el texto
+        /// El escalado automático del formulario mueve y escala el botón como a cualquier control, pero
+        /// no achica su alto, que sin su alto de diseño deja de mostrar el texto
         /// </summary>
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            base.ScaleControl(new SizeF(factor.Width, Math.Max(factor.Height, 1f)), specified);
+            int alto = this.Height;
+            base.ScaleControl(factor, specified);
+            if (factor.Height < 1f) this.Height = alto;
         }
 
         #region Estados

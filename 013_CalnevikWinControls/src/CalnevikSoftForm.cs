@@ -39,6 +39,17 @@ namespace Calnevik.WinControls
         }
 
         /// <summary>
+        /// Un formulario modal que se cerró suelta a su dueño. El programa no libera sus diálogos (lee sus
+        /// campos después de ShowDialog), y bajo Mono el finalizador de un diálogo que todavía tiene dueño
+        /// le quita el diálogo al dueño desde el hilo del finalizador, que termina el programa.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (this.Modal) this.Owner = null;
+        }
+
+        /// <summary>
         /// Pinta el degradado del cuerpo; un formulario sin área cliente (minimizado) no pinta nada
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)

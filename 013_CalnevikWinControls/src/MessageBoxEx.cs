@@ -70,6 +70,8 @@ namespace Calnevik.WinControls.MessageBoxEx
 
                 FlowLayoutPanel cuerpo = new FlowLayoutPanel();
                 cuerpo.FlowDirection = FlowDirection.TopDown;
+                // En una sola columna: Mono pasa a otra columna, fuera de la ventana, lo que no cabe.
+                cuerpo.WrapContents = false;
                 cuerpo.AutoSize = true;
                 cuerpo.Padding = new Padding(10);
                 cuerpo.Controls.Add(CrearEtiqueta(this.Text, false));

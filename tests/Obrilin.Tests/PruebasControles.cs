@@ -1,4 +1,7 @@
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using Calnevik.WinControls;
 using Calnevik.WinControls.MessageBoxEx;
 using Xunit;
 
@@ -15,6 +18,46 @@ namespace Obrilin.Tests
 
             Assert.Equal("si", Responder(mensaje, "Si"));
             Assert.Equal("cancelar", Responder(mensaje, null));
+        }
+
+        [Fact]
+        public void LosBotonesDeUnMensajeLargoQuedanDentroDeLaVentana()
+        {
+            MessageBoxEx mensaje = new MessageBoxEx("Un mensaje de varias líneas.\nLa última es más larga que el ancho de la ventana, así que se parte en dos al mostrarse.", "Obrilin");
+            mensaje.AddButton(new MessageBoxExButton("Si", "si"));
+            mensaje.AddButton(new MessageBoxExButton("No", "no"));
+            bool[] adentro = null;
+            Dialogos.Responder(() => mensaje.Show(), ventana =>
+            {
+                adentro = Dialogos.Controles<Button>(ventana).Select(boton =>
+                    ventana.ClientRectangle.Contains(ventana.RectangleToClient(boton.RectangleToScreen(boton.ClientRectangle)))).ToArray();
+                ventana.Close();
+            });
+            Assert.Equal(new[] { true, true }, adentro);
+        }
+
+        [Fact]
+        public void UnBotonAutoescaladoSeMueveConSuVentanaYConservaSuAlto()
+        {
+            using (CalnevikButton boton = new CalnevikButton { Bounds = new Rectangle(10, 540, 100, 21) })
+            {
+                boton.Scale(new SizeF(1f, 0.9f));
+                Assert.Equal(new Rectangle(10, 486, 100, 21), boton.Bounds);
+            }
+        }
+
+        [Fact]
+        public void UnDialogoCerradoSueltaASuDuenioParaQueSuFinalizadorNoLoToque()
+        {
+            using (Form duenio = new Form())
+            using (CalnevikSoftForm dialogo = new CalnevikSoftForm())
+            {
+                duenio.Show();
+                dialogo.Shown += delegate { dialogo.BeginInvoke((MethodInvoker)dialogo.Close); };
+                dialogo.ShowDialog(duenio);
+
+                Assert.Null(dialogo.Owner);
+            }
         }
 
         /// <summary>
