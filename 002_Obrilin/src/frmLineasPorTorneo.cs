@@ -454,9 +454,9 @@ namespace Obrilin
 				DialogResult confirm = MessageBox.Show("¿Desea Eliminar la línea seleccionada?", "Obrilin", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 				if (confirm == DialogResult.OK)
 				{
-					// A row added by Nuevo or the blank placeholder has never been stored, so it
-					// cannot be deleted.
-					if (radGridView1.CurrentRow.Cells["idLinea"].Value != null)
+					// A row added by Nuevo or the blank placeholder has never been stored (its id is
+					// 0), so it cannot be deleted.
+					if (Convert.ToInt32(radGridView1.CurrentRow.Cells["idLinea"].Value) != 0)
 					{
 						Obrilin.Entidades.Linea LineaAConsultar = (Obrilin.Entidades.Linea)radGridView1.CurrentRow.DataBoundItem;
 

@@ -498,9 +498,9 @@ namespace Obrilin
                     if(resultado == DialogResult.OK)
                     {
                         // A row that was added with Nuevo has not been saved yet, so its
-                        // idSubLinea cell is empty. Only rows whose cell has a value reach the
+                        // idSubLinea cell holds 0. Only rows with a stored id reach the
                         // delete path.
-                        if(this.radGridView1.CurrentRow.Cells["idSubLinea"].Value != null)
+                        if(Convert.ToInt32(this.radGridView1.CurrentRow.Cells["idSubLinea"].Value) != 0)
                         {
                             SubLinea subLinea = (SubLinea)this.radGridView1.CurrentRow.DataBoundItem;
                         
