@@ -125,7 +125,13 @@ namespace Obrilin
 
         private void calnevikButton1_Click(object sender, EventArgs e)
         {
+            txtFormula.Text += maskedTextBox1.Text;
+        }
 
+        private void calnevikButtonOperador_Click(object sender, EventArgs e)
+        {
+            // Each operator button (*, -, +, /) appends its own sign.
+            txtFormula.Text += ((Button)sender).Text;
         }
 
         private void calnevikButton2_Click(object sender, EventArgs e)
@@ -405,6 +411,7 @@ namespace Obrilin
             this.calnevikButton3.Size = new System.Drawing.Size(17, 20);
             this.calnevikButton3.StretchImage = false;
             this.calnevikButton3.TabIndex = 16;
+            this.calnevikButton3.Click += new System.EventHandler(this.calnevikButtonOperador_Click);
             this.calnevikButton3.Text = "*";
             this.calnevikButton3.TextDropShadow = false;
             this.calnevikButton3.UseVisualStyleBackColor = true;
@@ -432,6 +439,7 @@ namespace Obrilin
             this.calnevikButton4.Size = new System.Drawing.Size(15, 20);
             this.calnevikButton4.StretchImage = false;
             this.calnevikButton4.TabIndex = 17;
+            this.calnevikButton4.Click += new System.EventHandler(this.calnevikButtonOperador_Click);
             this.calnevikButton4.Text = "-";
             this.calnevikButton4.TextDropShadow = false;
             this.calnevikButton4.UseVisualStyleBackColor = true;
@@ -459,6 +467,7 @@ namespace Obrilin
             this.calnevikButton5.Size = new System.Drawing.Size(15, 20);
             this.calnevikButton5.StretchImage = false;
             this.calnevikButton5.TabIndex = 18;
+            this.calnevikButton5.Click += new System.EventHandler(this.calnevikButtonOperador_Click);
             this.calnevikButton5.Text = "+";
             this.calnevikButton5.TextDropShadow = false;
             this.calnevikButton5.UseVisualStyleBackColor = true;
@@ -514,6 +523,7 @@ namespace Obrilin
             this.calnevikButton7.Size = new System.Drawing.Size(18, 20);
             this.calnevikButton7.StretchImage = false;
             this.calnevikButton7.TabIndex = 20;
+            this.calnevikButton7.Click += new System.EventHandler(this.calnevikButtonOperador_Click);
             this.calnevikButton7.Text = "/";
             this.calnevikButton7.TextDropShadow = false;
             this.calnevikButton7.UseVisualStyleBackColor = true;
