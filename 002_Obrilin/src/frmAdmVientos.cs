@@ -429,6 +429,16 @@ namespace Obrilin
                 Phrase frase1 = new Phrase("Administración de vientos");
                 pdfDoc.Add(frase1);                
 
+                // The wind table under the title: the grid's header row (row 0), then its rows in
+                // the order the grid shows them.
+                PdfPTable tabla = new PdfPTable(grid1.ColumnsCount);
+                tabla.WidthPercentage = 100;
+                tabla.HeaderRows = 1;
+                for (int fila = 0; fila < grid1.RowsCount; fila++)
+                    for (int columna = 0; columna < grid1.ColumnsCount; columna++)
+                        tabla.AddCell(grid1[fila, columna] == null ? string.Empty : Convert.ToString(grid1[fila, columna].Value));
+                pdfDoc.Add(tabla);
+
                 // Close writes out the finished PDF, so it must run before Process.Start or the
                 // viewer opens an incomplete file.
                 pdfDoc.Close();               

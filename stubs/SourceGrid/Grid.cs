@@ -92,11 +92,13 @@ namespace SourceGrid
         // Counts include the header row.
         public int RowsCount
         {
+            get { return dgv.RowCount + 1; }
             set { dgv.RowCount = Math.Max(value - 1, 0); }
         }
 
         public int ColumnsCount
         {
+            get { return dgv.ColumnCount; }
             set { dgv.ColumnCount = value; }
         }
 
