@@ -337,7 +337,7 @@ namespace Obrilin.Administradores.Entidad
 				else if (id == (int)Entidades.Torneo.TiposPuntaje.ACUMULACION_DE_PUNTOS)
 					return Calnevik.Framework.Texto.TextoToTitulo(Entidades.Torneo.TiposPuntaje.ACUMULACION_DE_PUNTOS.ToString(), true);
 				else
-					return String.Empty;
+					return Enum.IsDefined(typeof(Entidades.Torneo.TiposPuntaje), id) ? Calnevik.Framework.Texto.TextoToTitulo(((Entidades.Torneo.TiposPuntaje)id).ToString(), true) : String.Empty;
 			}
 			catch(Exception exp)
 			{
