@@ -175,7 +175,6 @@ namespace Obrilin
             gridViewComboBoxColumn8.Name = "Censos";
             gridViewComboBoxColumn8.ValueMember = null;
             gridViewComboBoxColumn8.Width = 150;
-            gridViewComboBoxColumn8.IsVisible = false;
             gridViewDateTimeColumn3.DataType = typeof(System.DateTime);
             gridViewDateTimeColumn3.FieldName = "FechaInicio";
             gridViewDateTimeColumn3.Format = System.Windows.Forms.DateTimePickerFormat.Short;
