@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Obrilin.Administradores.Entidad;
@@ -133,6 +134,22 @@ namespace Obrilin.Tests
         }
 
         [Fact]
+        public void BorrarUnaCategoriaNuncaGuardadaNoBorraLasCarrerasDeUnCampeonatoSimple()
+        {
+            Torneo simple = AdmTorneos.InsertarTorneo(new Torneo(0, "", Torneo.TipoCalculo.COORDENADAS.ToString(), 3, "Simple", 2024,
+                (int)Torneo.TipoTorneo.SIMPLE, new DateTime(2024, 3, 1), new DateTime(2024, 12, 1), 0, 1));
+            PruebasDatosEntidades.NuevaCarrera(simple, 0, 0, "Carrera Simple");
+            Linea linea = AdmLineas.InsertarLinea(new Linea(0, PruebasDatosEntidades.NuevoTorneo("Apertura", 3).IdTorneo, "PICHONES", ""));
+            frmSubLineaPorLinea categorias = new frmSubLineaPorLinea(linea.IdLinea);
+            categorias.Show();
+            Pulsar(categorias, "btnNuevo");
+            List<string> textos = Dialogos.Responder(() => Pulsar(categorias, "radButton1"), Usuario(null));
+            Assert.Contains("no se encuentra guardada", textos[1]);
+            Assert.Equal(1L, Consultar("SELECT COUNT(*) FROM Carreras WHERE Nombre = 'Carrera Simple'"));
+            categorias.Close();
+        }
+
+        [Fact]
         public void UnCampeonatoSuspendidoPasaAlHistorialYAhiSeBorra()
         {
             PruebasDatosEntidades.NuevoTorneo("Apertura", 3);
@@ -232,6 +249,30 @@ namespace Obrilin.Tests
             Dialogos.Responder(() => Pulsar(vientos, "btnGuardarC"));
             Assert.Equal("0 DERECHA|12.5 DERECHA|0 IZQUIERDA", Consultar("SELECT group_concat(Ajuste || ' ' || Direccion, '|') FROM Vientos WHERE IdViento IN (1, 2, 5)"));
             vientos.Close();
+        }
+
+        [Fact]
+        public void ImprimirLosVientosEscribeLaTablaDeLaGrilla()
+        {
+            Directory.CreateDirectory("Resultados");
+            frmAdmVientos vientos = new frmAdmVientos();
+            vientos.Show();
+            string texto = PruebasResultados.Imprimir(vientos);
+            Assert.Contains("Administración de vientos Carrera Desde Viento Desde Intensidad Ajuste Dirección Viento", texto);
+            Assert.All(Tabla(vientos).Rows.Cast<DataGridViewRow>(), fila => Assert.Contains(string.Join(" ", fila.Cells.Cast<DataGridViewCell>().Select(c => c.Value)).Trim(), texto));
+            vientos.Close();
+        }
+
+        [Fact]
+        public void LaFormulaSeArmaConLosOperadoresYUnNumero()
+        {
+            frmPuntosPersonalizados puntos = new frmPuntosPersonalizados();
+            puntos.Show();
+            Dialogos.Control<MaskedTextBox>(puntos, "maskedTextBox1").Text = "100";
+            foreach (int boton in new[] { 2, 8, 7, 9, 6, 5, 10, 4, 1, 3, 1 })
+                Pulsar(puntos, "calnevikButton" + boton);
+            Assert.Equal("([DISTANCIA]/[CANTIPALOMAS])+[CANTIPUESTOS]-100*100", Dialogos.Control<MaskedTextBox>(puntos, "txtFormula").Text);
+            puntos.Close();
         }
 
         [Fact]

@@ -209,6 +209,16 @@ namespace Obrilin.Tests
             Assert.Equal(new[] { "Junín 2", "Rojas 2", "Azul 1" }, Modal(ingreso, "btnBuscar", out _, "Carrera", "NroPuesto"));
         }
 
+        /// <summary>Pulsa Imprimir y devuelve el texto del PDF nuevo que queda en Resultados.</summary>
+        internal static string Imprimir(Form ventana)
+        {
+            string[] antes = Directory.GetFiles("Resultados");
+            Dialogos.Responder(() => Dialogos.Control<Button>(ventana, "btnImprimir").PerformClick());
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + Directory.GetFiles("Resultados").Except(antes).Single() + "\" -")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            return Regex.Replace(pdftotext.StandardOutput.ReadToEnd(), @"\s+", " ");
+        }
+
         /// <summary>
         /// Cada Imprimir deja en Resultados un PDF nuevo cuyas filas empiezan como las de la grilla.
         /// Después el programa lo abre con el visor del sistema; lo que pase con eso (Mono no encuentra
@@ -230,11 +240,8 @@ namespace Obrilin.Tests
             };
             foreach (Form ventana in ventanas)
             {
-                string[] antes = Directory.GetFiles("Resultados");
-                Dialogos.Responder(() => Dialogos.Control<Button>(ventana, "btnImprimir").PerformClick());
-                Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + Directory.GetFiles("Resultados").Except(antes).Single() + "\" -")
-                    { UseShellExecute = false, RedirectStandardOutput = true });
-                string texto = Regex.Replace(pdftotext.StandardOutput.ReadToEnd(), @"\s+", " ");
+                string texto = Imprimir(ventana);
+                Assert.Contains("Sistema de Puntajes: Tabla De Puntajes", texto);
                 string[] columnas = Dialogos.Control<RadGridView>(ventana, "radGridView1").Columns.Where(c => c.IsVisible).Take(3).Select(c => c.Name).ToArray();
                 string[] filas = Filas(ventana, columnas);
                 Assert.NotEmpty(filas);
