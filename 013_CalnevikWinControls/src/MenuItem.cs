@@ -18,5 +18,16 @@ namespace Calnevik.WinControls.MenuItem
         /// Código de la opción
         /// </summary>
         public string CodeOption { get; set; }
+
+        /// <summary>
+        /// La copia que hace el formulario al combinar su menú con el de una ventana hija maximizada
+        /// es también una opción con su código, para que el manejador del clic la reconozca
+        /// </summary>
+        public override System.Windows.Forms.MenuItem CloneMenu()
+        {
+            MenuItem copia = new MenuItem(null, null) { CodeOption = this.CodeOption };
+            copia.CloneMenu(this);
+            return copia;
+        }
     }
 }

@@ -57,6 +57,13 @@ namespace Obrilin.Tests
             MenuItem general = principal.Menu.MenuItems[1];
             Dialogos.Responder(() => general.MenuItems.Cast<MenuItem>().First(m => m.Text == "Administración de Campeonatos").PerformClick());
             Assert.IsType<frmAdmTorneos>(principal.MdiChildren.Single());
+
+            // Con una ventana maximizada, el menú que se ve es la copia combinada con el de esa ventana.
+            Form torneos = principal.MdiChildren.Single();
+            torneos.WindowState = FormWindowState.Maximized;
+            MenuItem copiaGeneral = torneos.MergedMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "General");
+            Dialogos.Responder(() => copiaGeneral.MenuItems.Cast<MenuItem>().First(m => m.Text == "Administración de Vientos").PerformClick());
+            Assert.Contains(principal.MdiChildren, ventana => ventana is frmAdmVientos);
             principal.Close();
         }
     }
