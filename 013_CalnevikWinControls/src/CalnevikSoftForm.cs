@@ -39,14 +39,18 @@ namespace Calnevik.WinControls
         }
 
         /// <summary>
-        /// Un formulario modal que se cerró suelta a su dueño. El programa no libera sus diálogos (lee sus
-        /// campos después de ShowDialog), y bajo Mono el finalizador de un diálogo que todavía tiene dueño
-        /// le quita el diálogo al dueño desde el hilo del finalizador, que termina el programa.
+        /// Un formulario modal que se cerró suelta a su dueño y a las ventanas que son suyas. El programa no
+        /// libera sus diálogos (lee sus campos después de ShowDialog), y bajo Mono cada MessageBox mostrado
+        /// mientras el diálogo estaba activo deja una ventana oculta cuyo dueño es el diálogo. El finalizador
+        /// de una ventana que todavía tiene dueño se la quita al dueño desde el hilo del finalizador, lo que
+        /// acomoda al dueño con una fuente que puede estar ya finalizada y termina el programa.
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
-            if (this.Modal) this.Owner = null;
+            if (!this.Modal) return;
+            this.Owner = null;
+            foreach (Form propia in this.OwnedForms) propia.Owner = null;
         }
 
         /// <summary>

@@ -47,16 +47,21 @@ namespace Obrilin.Tests
         }
 
         [Fact]
-        public void UnDialogoCerradoSueltaASuDuenioParaQueSuFinalizadorNoLoToque()
+        public void UnDialogoCerradoSueltaLasVentanasDeMensajeQueMostro()
         {
-            using (Form duenio = new Form())
             using (CalnevikSoftForm dialogo = new CalnevikSoftForm())
             {
-                duenio.Show();
-                dialogo.Shown += delegate { dialogo.BeginInvoke((MethodInvoker)dialogo.Close); };
-                dialogo.ShowDialog(duenio);
+                dialogo.Shown += delegate
+                {
+                    dialogo.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Dialogos.Responder(() => MessageBox.Show("La carrera se guardó con éxito."));
+                        dialogo.Close();
+                    });
+                };
+                dialogo.ShowDialog();
 
-                Assert.Null(dialogo.Owner);
+                Assert.Empty(dialogo.OwnedForms);
             }
         }
 
