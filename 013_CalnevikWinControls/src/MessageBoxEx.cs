@@ -83,6 +83,8 @@ namespace Calnevik.WinControls.MessageBoxEx
 
                 FlowLayoutPanel botonera = new FlowLayoutPanel();
                 botonera.AutoSize = true;
+                // En una sola fila: Mono pasa a otra fila, fuera de la ventana, lo que no cabe en el ancho del texto.
+                botonera.WrapContents = false;
                 // Sin botones agregados, uno para cerrar el mensaje.
                 if (botones.Count == 0) botones.Add(new MessageBoxExButton("Aceptar", null, true));
                 foreach (MessageBoxExButton boton in botones)

@@ -20,12 +20,13 @@ namespace Obrilin.Tests
             Assert.Equal("cancelar", Responder(mensaje, null));
         }
 
-        [Fact]
-        public void LosBotonesDeUnMensajeLargoQuedanDentroDeLaVentana()
+        [Theory]
+        [InlineData("Un mensaje de varias líneas.\nLa última es más larga que el ancho de la ventana, así que se parte en dos al mostrarse.", "Si", "No")]
+        [InlineData("¿Desea cambiar el estado de la carrera?", "Finalizada", "Suspendida", "Cancelar")]
+        public void LosBotonesDeUnMensajeQuedanDentroDeLaVentana(string texto, params string[] botones)
         {
-            MessageBoxEx mensaje = new MessageBoxEx("Un mensaje de varias líneas.\nLa última es más larga que el ancho de la ventana, así que se parte en dos al mostrarse.", "Obrilin");
-            mensaje.AddButton(new MessageBoxExButton("Si", "si"));
-            mensaje.AddButton(new MessageBoxExButton("No", "no"));
+            MessageBoxEx mensaje = new MessageBoxEx(texto, "Obrilin");
+            foreach (string boton in botones) mensaje.AddButton(new MessageBoxExButton(boton, boton));
             bool[] adentro = null;
             Dialogos.Responder(() => mensaje.Show(), ventana =>
             {
@@ -33,7 +34,7 @@ namespace Obrilin.Tests
                     ventana.ClientRectangle.Contains(ventana.RectangleToClient(boton.RectangleToScreen(boton.ClientRectangle)))).ToArray();
                 ventana.Close();
             });
-            Assert.Equal(new[] { true, true }, adentro);
+            Assert.Equal(botones.Select(b => true), adentro);
         }
 
         [Fact]
