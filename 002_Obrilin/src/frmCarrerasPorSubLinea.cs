@@ -405,6 +405,7 @@ namespace Obrilin
 			this.btnCancelar.TabIndex = 2;
 			this.btnCancelar.Text = "Cancelar";
 			this.btnCancelar.TextDropShadow = false;
+			this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
 			// 
 			// btnNuevo
 			// 
@@ -653,6 +654,30 @@ namespace Obrilin
 				MessageBox.Show(ex.Message, "Obrilin");
 			}
 		}	
+
+		/// <summary>
+		/// Cancelar reloads the saved races, as in the lines and categories windows, so unsaved grid
+		/// edits and Nuevo rows are dropped.
+		/// </summary>
+		private void btnCancelar_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				CargarGrilla();
+			}
+			catch (ObrilinFuncException exF)
+			{
+				MessageBox.Show( exF.MensajePublico,  "Obrilin");
+			}
+			catch (ObrilinTechException exT)
+			{
+				MessageBox.Show(exT.MensajePublico, "Obrilin");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Obrilin");
+			}
+		}
 
 		/// <summary>
 		/// Opens the results only for a race in the FINALIZADA state.

@@ -134,6 +134,23 @@ namespace Obrilin.Tests
         }
 
         [Fact]
+        public void CancelarEnLasCarrerasDeUnaCategoriaDescartaLaCarreraNuevaSinGuardar()
+        {
+            Torneo torneo = PruebasDatosEntidades.NuevoTorneo("Apertura", 3);
+            AdmLineas.InsertarLinea(new Linea(0, torneo.IdTorneo, "PICHONES", ""));
+            AdmSubLineas.InsertarSubLinea(new SubLinea(0, 1, "MIXTA", "", torneo.IdTorneo));
+            PruebasDatosEntidades.NuevaCarrera(torneo, 1, 1, "Junín");
+            frmCarrerasPorSubLinea carreras = new frmCarrerasPorSubLinea(1);
+            carreras.Show();
+            Pulsar(carreras, "btnNuevo");
+            Assert.Equal(2, Grilla(carreras).Rows.Count);
+            Pulsar(carreras, "btnCancelar");
+            Assert.Equal(1, Grilla(carreras).Rows.Count);
+            Assert.Equal("Junín", Grilla(carreras).Rows[0].Cells["Nombre"].Value);
+            carreras.Close();
+        }
+
+        [Fact]
         public void BorrarUnaCategoriaNuncaGuardadaNoBorraLasCarrerasDeUnCampeonatoSimple()
         {
             Torneo simple = AdmTorneos.InsertarTorneo(new Torneo(0, "", Torneo.TipoCalculo.COORDENADAS.ToString(), 3, "Simple", 2024,
