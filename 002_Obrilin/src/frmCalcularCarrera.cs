@@ -529,9 +529,9 @@ namespace Obrilin
                     box.AddButton(new MessageBoxExButton("Si", "Si"));
                     box.AddButton(new MessageBoxExButton("No", "No"));
                     string resultado = box.Show(this);
-                    // As in the calculation flow, only an exact "No" keeps the race. Any other
-                    // result of the dialog lets the deletion go ahead.
-                    if (resultado == "No")
+                    // As in the recalculation flow, only an exact "Si" deletes the race. Any other
+                    // result of the dialog keeps it.
+                    if (resultado != "Si")
                     {
                         eliminar = false;
                     }
@@ -542,7 +542,7 @@ namespace Obrilin
                     box.AddButton(new MessageBoxExButton("Si", "Si"));
                     box.AddButton(new MessageBoxExButton("No", "No"));
                     string resultado = box.Show(this);
-                    if (resultado == "No")
+                    if (resultado != "Si")
                     {
                         eliminar = false;
                     }

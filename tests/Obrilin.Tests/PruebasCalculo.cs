@@ -190,6 +190,27 @@ namespace Obrilin.Tests
         }
 
         [Fact]
+        public void EliminarCarreraBorraLaCarreraSoloConSi()
+        {
+            Torneo torneo = Campeonato(Torneo.TipoCalculo.ROSAVIENTOS, 9, 0);
+            Palomar norte = AdmPalomares.InsertarPalomar(new Palomar(0, "Norte", "", 0, 0, 180, 5000, Dia, DateTime.MaxValue.Date, ""));
+            Carrera carrera = CarreraConSuelta(torneo, 300, 3);
+            Llegada(carrera, norte, 1, Dia.AddHours(10));
+            frmCalcularCarrera calcular = new frmCalcularCarrera();
+            calcular.Show();
+            Button eliminar = Dialogos.Control<Button>(calcular, "calnevikButton1");
+
+            // Cerrar la pregunta sin contestarla deja la carrera, también una vez calculada.
+            Dialogos.Responder(() => eliminar.PerformClick());
+            Calcular(carrera, torneo, Normal, norte);
+            Dialogos.Responder(() => eliminar.PerformClick());
+            Assert.True(AdmActividad.LaCarreraEstaCalculada(carrera));
+            Dialogos.Responder(() => eliminar.PerformClick(), Dialogos.Pulsar("Si"));
+            Assert.Equal(0, Dialogos.Control<RadGridView>(calcular, "radGridView1").Rows.Count);
+            calcular.Close();
+        }
+
+        [Fact]
         public void SinSueltaCompletaCiudadDeReferenciaPalomaresYMarcadasLaCarreraNoSeCalcula()
         {
             Torneo torneo = Campeonato(Torneo.TipoCalculo.COORDENADAS, 9, (int)Torneo.TipoAjuste.VUELO_MINIMO);
