@@ -339,6 +339,7 @@ namespace Obrilin
             // Row 0 is reserved for the header, so data starts at row 1 and grid row r maps to
             // arrSource[r-1]. For example, the third loft, arrSource[2], goes in row 3.
             grid1.Rows.Insert(0); // Una linea para los títulos
+            grid1.FixedRows = 1;
             // Insertamos los títulos
 
             // Columna 0

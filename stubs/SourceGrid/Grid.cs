@@ -50,6 +50,12 @@ namespace SourceGrid
             set { enableSort = value; }
         }
 
+        // The first row is the header row, shown as the column headers.
+        public int FixedRows
+        {
+            set { dgv.ColumnHeadersVisible = value > 0; }
+        }
+
         // Row is the only mode the forms use.
         public GridSelectionMode SelectionMode
         {
@@ -220,11 +226,6 @@ namespace SourceGrid
         }
 
         public string DeleteQuestionMessage { get; set; }
-
-        public int FixedRows
-        {
-            set { dgv.ColumnHeadersVisible = value > 0; }
-        }
 
         // The item of the current row, or null when there is none.
         public object CurrentRow
