@@ -461,7 +461,7 @@ namespace Obrilin
 
                         Palomar palomar;
 
-                        palomar = null;
+                        palomar = (Palomar)dataGrid1.CurrentRow;
 
 
                         if (palomar.Nombre == null)
@@ -547,6 +547,7 @@ namespace Obrilin
             try
             {
                 arrSource = AdmPalomares.ObtenerPalomaresActivos();
+                dataGrid1.DataSource = new BoundList<Palomar>(arrSource);
             }
             catch (ObrilinFuncException ex)
             {
