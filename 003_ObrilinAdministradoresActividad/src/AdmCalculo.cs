@@ -120,7 +120,7 @@ namespace Obrilin.Administradores.Actividad
 
         /// <summary>
         /// Expects results already in ranking order. Numbers them from 1 and saves each one. Points
-        /// are computed only for positions up to CantiPuestos + 1 (the loop tests with &lt;=).
+        /// are computed only for positions up to CantiPuestos.
         /// Every later result is saved with 0 points and "_SIN_PUNTOS" added to its type.
         /// </summary>
         public static void CalcularPuntosInsertarResultados(ArrayList arrResultados, Carrera objCarrera, Torneo objTorneo)
@@ -189,7 +189,7 @@ namespace Obrilin.Administradores.Actividad
                 int countPuesto = 0;
                 foreach (Resultado objResultado in arrResultados)
                 {
-                    if (countPuesto <= objCarrera.CantiPuestos)
+                    if (countPuesto < objCarrera.CantiPuestos)
                     {
                         countPuesto += 1;
 

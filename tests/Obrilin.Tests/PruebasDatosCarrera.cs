@@ -87,7 +87,7 @@ namespace Obrilin.Tests
             Carrera primera = NuevaCarrera(torneo, 0, 0, "Junín"), segunda = NuevaCarrera(torneo, 0, 0, "Pergamino");
             foreach (Carrera carrera in new[] { primera, segunda })
             {
-                carrera.CantiPuestos = 2;
+                carrera.CantiPuestos = 3;
                 carrera.Suelta = new Suelta { Distancia = 100m };
             }
             AdmCalculo.CalcularPuntosInsertarResultados(new ArrayList { Llegada(primera, a, 11, normal, 1200m), Llegada(primera, b, 21, normal, 1100m),

@@ -28,8 +28,8 @@ namespace Obrilin.Tests
         /// <summary>
         /// Campeonato "Apertura": línea Norte con las categorías Adultos (Junín, Pergamino) y
         /// Pichones (Rojas, Salto), línea Sur con Mayores (Azul). El anillo dice el palomar: 11 y 12
-        /// de Los Pinos, 21 de El Ombú, 31 de La Loma. Sólo Junín está finalizada. Con un puesto
-        /// pagado por carrera puntúan los dos primeros y el tercero queda sin puntos.
+        /// de Los Pinos, 21 de El Ombú, 31 de La Loma. Sólo Junín está finalizada. Con dos puestos
+        /// pagados por carrera puntúan los dos primeros y el tercero queda sin puntos.
         /// </summary>
         public PruebasResultados()
         {
@@ -58,7 +58,7 @@ namespace Obrilin.Tests
         {
             Carrera carrera = NuevaCarrera(torneo, categoria.IdLinea, categoria.IdSubLinea, nombre);
             carrera.CantiPalomas = 10;
-            carrera.CantiPuestos = 1;
+            carrera.CantiPuestos = 2;
             carrera.Suelta = new Suelta(0, Dia, Dia.AddHours(7), nombre, -34.58m, -60.95m, 100m, 275m, "", Dia.AddHours(19), Dia.AddDays(1).AddHours(7),
                 Dia.AddDays(1).AddHours(19), Dia.AddDays(2).AddHours(7), Dia.AddDays(2).AddHours(19), Dia.AddDays(3).AddHours(7), "NORTE", "SUR", "LEVE", 0m,
                 "DERECHA", 0, Dia.AddHours(-4), Dia.AddHours(-4), Dia.AddHours(21), Dia.AddHours(21), 0m);
