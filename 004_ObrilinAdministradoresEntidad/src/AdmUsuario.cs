@@ -125,18 +125,18 @@ namespace Obrilin.Administradores.Entidad
             }
             catch (ObrilinFuncException ex)
             {
-                ex.AgregarValorParametros(nombreUsuario, password);
+                ex.AgregarValorParametros(nombreUsuario, "***");
                 throw ex;
             }
             catch (ObrilinTechException ex)
             {
-                ex.AgregarValorParametros(nombreUsuario, password);
+                ex.AgregarValorParametros(nombreUsuario, "***");
                 throw ex;
             }
             catch (Exception ex)
             {
                 ObrilinTechException zex = new ObrilinTechException("Error al Obtener Usuario Por Nombre de Usuario y Password: " + ex.Message, CalnevikTechException.TipoError.TECNICO_INESPERADO, ex);
-                zex.AgregarValorParametros(nombreUsuario, password);
+                zex.AgregarValorParametros(nombreUsuario, "***");
                 throw zex;
             }
         }
@@ -471,18 +471,18 @@ namespace Obrilin.Administradores.Entidad
             }
             catch (ObrilinFuncException ex)
             {
-                ex.AgregarValorParametros(userName, password, nombre, apellido, rol, activo, idPerfil);
+                ex.AgregarValorParametros(userName, "***", nombre, apellido, rol, activo, idPerfil);
                 throw ex;
             }
             catch (ObrilinTechException ex)
             {
-                ex.AgregarValorParametros(userName, password, nombre, apellido, rol, activo, idPerfil);
+                ex.AgregarValorParametros(userName, "***", nombre, apellido, rol, activo, idPerfil);
                 throw ex;
             }
             catch (Exception ex)
             {
                 ObrilinTechException zex = new ObrilinTechException("Error al Insertar Usuario: " + ex.Message, CalnevikTechException.TipoError.TECNICO_INESPERADO, ex);
-                zex.AgregarValorParametros(userName, password, nombre, apellido, rol, activo, idPerfil);
+                zex.AgregarValorParametros(userName, "***", nombre, apellido, rol, activo, idPerfil);
                 throw zex;
             }
         }
@@ -521,18 +521,18 @@ namespace Obrilin.Administradores.Entidad
             }
             catch (ObrilinFuncException ex)
             {
-                ex.AgregarValorParametros(userName, password, nombre, apellido, rol, activo, idPerfil);
+                ex.AgregarValorParametros(userName, "***", nombre, apellido, rol, activo, idPerfil);
                 throw ex;
             }
             catch (ObrilinTechException ex)
             {
-                ex.AgregarValorParametros(userName, password, nombre, apellido, rol, activo, idPerfil);
+                ex.AgregarValorParametros(userName, "***", nombre, apellido, rol, activo, idPerfil);
                 throw ex;
             }
             catch (Exception ex)
             {
                 ObrilinTechException zex = new ObrilinTechException("Error al Modificar Usuario: " + ex.Message, CalnevikTechException.TipoError.TECNICO_INESPERADO, ex);
-                zex.AgregarValorParametros(userName, password, nombre, apellido, rol, activo, idPerfil);
+                zex.AgregarValorParametros(userName, "***", nombre, apellido, rol, activo, idPerfil);
                 throw zex;
             }
         }
@@ -583,18 +583,18 @@ namespace Obrilin.Administradores.Entidad
             }
             catch (ObrilinFuncException ex)
             {
-                ex.AgregarValorParametros(userName, password, nombre, apellido, activo);
+                ex.AgregarValorParametros(userName, "***", nombre, apellido, activo);
                 throw ex;
             }
             catch (ObrilinTechException ex)
             {
-                ex.AgregarValorParametros(userName, password, nombre, apellido, activo);
+                ex.AgregarValorParametros(userName, "***", nombre, apellido, activo);
                 throw ex;
             }
             catch (Exception ex)
             {
                 ObrilinTechException zex = new ObrilinTechException("Error al Buscar Usuario: " + ex.Message, CalnevikTechException.TipoError.TECNICO_INESPERADO, ex);
-                zex.AgregarValorParametros(userName, password, nombre, apellido, activo);
+                zex.AgregarValorParametros(userName, "***", nombre, apellido, activo);
                 throw zex;
             }
         }
