@@ -319,10 +319,10 @@ namespace Obrilin.DAC
 				ContextZ contexto = new ContextZ(TXMode.Local, true);
 				DataAccess conexion = ContextZ.CurrentConnection;
 				conexion.removeParams();
-				conexion.CrearParam("@valorCampo",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo);
-				conexion.CrearParam("@nombreCampo",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo);
-				conexion.CrearParam("@valorCampo2",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo2);
-				conexion.CrearParam("@nombreCampo2",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo2);
+				conexion.CrearParam("@valorCampo",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo);
+				conexion.CrearParam("@nombreCampo",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo);
+				conexion.CrearParam("@valorCampo2",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo2);
+				conexion.CrearParam("@nombreCampo2",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo2);
 				conexion.EjecutarSPfromXML(myProc);
 			}
 			catch(SqlException sqlEx)
@@ -349,12 +349,12 @@ namespace Obrilin.DAC
 				ContextZ contexto = new ContextZ(TXMode.Local, true);
 				DataAccess conexion = ContextZ.CurrentConnection;
 				conexion.removeParams();
-				conexion.CrearParam("@valorCampo",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo);
-				conexion.CrearParam("@nombreCampo",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo);
-				conexion.CrearParam("@valorCampo2",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo2);
-				conexion.CrearParam("@nombreCampo2",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo2);
-				conexion.CrearParam("@valorCampo3",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo3);
-				conexion.CrearParam("@nombreCampo3",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo3);
+				conexion.CrearParam("@valorCampo",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo);
+				conexion.CrearParam("@nombreCampo",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo);
+				conexion.CrearParam("@valorCampo2",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo2);
+				conexion.CrearParam("@nombreCampo2",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo2);
+				conexion.CrearParam("@valorCampo3",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo3);
+				conexion.CrearParam("@nombreCampo3",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo3);
 				conexion.EjecutarSPfromXML(myProc);
 			}
 			catch(SqlException sqlEx)
@@ -381,14 +381,14 @@ namespace Obrilin.DAC
 				ContextZ contexto = new ContextZ(TXMode.Local, true);
 				DataAccess conexion = ContextZ.CurrentConnection;
 				conexion.removeParams();
-				conexion.CrearParam("@valorCampo",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo);
-				conexion.CrearParam("@nombreCampo",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo);
-				conexion.CrearParam("@valorCampo2",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo2);
-				conexion.CrearParam("@nombreCampo2",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo2);
-				conexion.CrearParam("@valorCampo3",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo3);
-				conexion.CrearParam("@nombreCampo3",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo3);
-				conexion.CrearParam("@valorCampo4",  CalnevikDbType.String,  100, ParameterDirection.Input, valorCampo4);
-				conexion.CrearParam("@nombreCampo4",  CalnevikDbType.String,  1000, ParameterDirection.Input, nombreCampo4);
+				conexion.CrearParam("@valorCampo",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo);
+				conexion.CrearParam("@nombreCampo",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo);
+				conexion.CrearParam("@valorCampo2",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo2);
+				conexion.CrearParam("@nombreCampo2",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo2);
+				conexion.CrearParam("@valorCampo3",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo3);
+				conexion.CrearParam("@nombreCampo3",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo3);
+				conexion.CrearParam("@valorCampo4",  CalnevikDbType.String,  1000, ParameterDirection.Input, valorCampo4);
+				conexion.CrearParam("@nombreCampo4",  CalnevikDbType.String,  100, ParameterDirection.Input, nombreCampo4);
 				conexion.EjecutarSPfromXML(myProc);
 			}
 			catch(SqlException sqlEx)
