@@ -412,10 +412,10 @@ namespace Obrilin.DAC
                 // The name parameters are added in a different order from the signature. With
                 // named parameters what counts is that each name matches the procedure, not the
                 // order of addition.
-                da.CrearParam("@valorCampo", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo);
-                da.CrearParam("@nombreCampo", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo);
-                da.CrearParam("@valorCampo2", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo2);
-                da.CrearParam("@nombreCampo2", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo2);
+                da.CrearParam("@valorCampo", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo);
+                da.CrearParam("@nombreCampo", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo);
+                da.CrearParam("@valorCampo2", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo2);
+                da.CrearParam("@nombreCampo2", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo2);
 
                 da.EjecutarSPfromXML(spName)
 ;
@@ -454,12 +454,12 @@ namespace Obrilin.DAC
                 DataAccess da = ContextZ.CurrentConnection;
 				
                 da.removeParams();
-                da.CrearParam("@valorCampo", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo);
-                da.CrearParam("@nombreCampo", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo);
-                da.CrearParam("@valorCampo2", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo2);
-                da.CrearParam("@nombreCampo2", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo2);
-                da.CrearParam("@valorCampo3", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo3);
-                da.CrearParam("@nombreCampo3", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo3);
+                da.CrearParam("@valorCampo", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo);
+                da.CrearParam("@nombreCampo", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo);
+                da.CrearParam("@valorCampo2", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo2);
+                da.CrearParam("@nombreCampo2", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo2);
+                da.CrearParam("@valorCampo3", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo3);
+                da.CrearParam("@nombreCampo3", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo3);
 
                 da.EjecutarSPfromXML(spName)
 ;
@@ -495,14 +495,14 @@ namespace Obrilin.DAC
                 DataAccess da = ContextZ.CurrentConnection;
 				
                 da.removeParams();
-                da.CrearParam("@valorCampo", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo);
-                da.CrearParam("@nombreCampo", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo);
-                da.CrearParam("@valorCampo2", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo2);
-                da.CrearParam("@nombreCampo2", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo2);
-                da.CrearParam("@valorCampo3", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo3);
-                da.CrearParam("@nombreCampo3", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo3);
-                da.CrearParam("@valorCampo4", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, valorCampo4);
-                da.CrearParam("@nombreCampo4", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, nombreCampo4);
+                da.CrearParam("@valorCampo", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo);
+                da.CrearParam("@nombreCampo", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo);
+                da.CrearParam("@valorCampo2", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo2);
+                da.CrearParam("@nombreCampo2", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo2);
+                da.CrearParam("@valorCampo3", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo3);
+                da.CrearParam("@nombreCampo3", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo3);
+                da.CrearParam("@valorCampo4", CalnevikDbType.NVarChar, 1000, ParameterDirection.Input, valorCampo4);
+                da.CrearParam("@nombreCampo4", CalnevikDbType.NVarChar, 100, ParameterDirection.Input, nombreCampo4);
 
                 da.EjecutarSPfromXML(spName)
 ;
