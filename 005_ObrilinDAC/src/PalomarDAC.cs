@@ -524,10 +524,10 @@ namespace Obrilin.DAC
                 ContextZ miCtx = new ContextZ(TXMode.AutoCommit, true);
                 DataAccess oConnection = ContextZ.CurrentConnection;
                 oConnection.removeParams();
-                oConnection.CrearParam("@valorCampo", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo);
-                oConnection.CrearParam("@nombreCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo);
-                oConnection.CrearParam("@valorCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo2);
-                oConnection.CrearParam("@nombreCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo2);
+                oConnection.CrearParam("@valorCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo);
+                oConnection.CrearParam("@nombreCampo", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo);
+                oConnection.CrearParam("@valorCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo2);
+                oConnection.CrearParam("@nombreCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo2);
                 DataSet ds = oConnection.EjecutarSPfromXML(sp);
             }
             catch (SqlException ex)
@@ -563,12 +563,12 @@ namespace Obrilin.DAC
                 ContextZ miCtx = new ContextZ(TXMode.AutoCommit, true);
                 DataAccess oConnection = ContextZ.CurrentConnection;
                 oConnection.removeParams();
-                oConnection.CrearParam("@valorCampo", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo);
-                oConnection.CrearParam("@nombreCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo);
-                oConnection.CrearParam("@valorCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo2);
-                oConnection.CrearParam("@nombreCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo2);
-                oConnection.CrearParam("@valorCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo3);
-                oConnection.CrearParam("@nombreCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo3);
+                oConnection.CrearParam("@valorCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo);
+                oConnection.CrearParam("@nombreCampo", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo);
+                oConnection.CrearParam("@valorCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo2);
+                oConnection.CrearParam("@nombreCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo2);
+                oConnection.CrearParam("@valorCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo3);
+                oConnection.CrearParam("@nombreCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo3);
                 DataSet ds = oConnection.EjecutarSPfromXML(sp);
             }
             catch (SqlException ex)
@@ -604,14 +604,14 @@ namespace Obrilin.DAC
                 ContextZ miCtx = new ContextZ(TXMode.AutoCommit, true);
                 DataAccess oConnection = ContextZ.CurrentConnection;
                 oConnection.removeParams();
-                oConnection.CrearParam("@valorCampo", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo);
-                oConnection.CrearParam("@nombreCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo);
-                oConnection.CrearParam("@valorCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo2);
-                oConnection.CrearParam("@nombreCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo2);
-                oConnection.CrearParam("@valorCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo3);
-                oConnection.CrearParam("@nombreCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo3);
-                oConnection.CrearParam("@valorCampo4", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo4);
-                oConnection.CrearParam("@nombreCampo4", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo4);
+                oConnection.CrearParam("@valorCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo);
+                oConnection.CrearParam("@nombreCampo", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo);
+                oConnection.CrearParam("@valorCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo2);
+                oConnection.CrearParam("@nombreCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo2);
+                oConnection.CrearParam("@valorCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo3);
+                oConnection.CrearParam("@nombreCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo3);
+                oConnection.CrearParam("@valorCampo4", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo4);
+                oConnection.CrearParam("@nombreCampo4", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo4);
                 DataSet ds = oConnection.EjecutarSPfromXML(sp);
             }
             catch (SqlException ex)
