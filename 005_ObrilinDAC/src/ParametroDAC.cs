@@ -341,9 +341,9 @@ namespace Obrilin.DAC
             string strSPNAme = "[dbo].[ObtenerParametrosMaxId]";
             ContextZ objContext;
             DataAccess var_DataAccess;
-            // Declared Int16 although the method returns int; this type, not the return type,
-            // limits the range of ids that can be read back.
-            Int16 intValorMaximo;
+            // Declared Int32 to match the int return type, so the full range of int ids can be
+            // read back.
+            Int32 intValorMaximo;
 
             try
             {
@@ -352,14 +352,13 @@ namespace Obrilin.DAC
 
                 var_DataAccess.removeParams();
 
-                // The first cell of the first row of the first result set is converted to Int16,
-                // so a maximum above 32767 throws OverflowException, which the general catch wraps
+                // The first cell of the first row of the first result set is converted to Int32,
+                // so a maximum outside the int range throws OverflowException, which the general catch wraps
                 // as E2. If the procedure returns no rows, Rows[0] throws. If the cell is DBNull,
-                // Convert.ToInt16 throws InvalidCastException. Both of those are also wrapped as
+                // Convert.ToInt32 throws InvalidCastException. Both of those are also wrapped as
                 // E2.
-                intValorMaximo = Convert.ToInt16(var_DataAccess.EjecutarSPfromXML(strSPNAme).Tables[0].Rows[0][0]);
-                // The Int16 widens to int without loss, so callers get an int but only ever see
-                // values in the Int16 range.
+                intValorMaximo = Convert.ToInt32(var_DataAccess.EjecutarSPfromXML(strSPNAme).Tables[0].Rows[0][0]);
+                // The Int32 is returned as is, so callers see any value in the int range.
                 return intValorMaximo; ;
             }
             catch (SqlException SQLexc)
