@@ -276,7 +276,7 @@ namespace Obrilin.DAC
                 DataAccess da = ContextZ.CurrentConnection;
                 da.removeParams();
 
-                Int32 res = Convert.ToInt16(da.EjecutarSPfromXML(nombreSP));
+                Int32 res = Convert.ToInt32(da.EjecutarSPfromXML(nombreSP).Tables[0].Rows[0][0]);
                 return res;
             }
             catch (SqlException e)
@@ -382,13 +382,13 @@ namespace Obrilin.DAC
                 DataAccess da = ContextZ.CurrentConnection;
                 da.removeParams();
 
-                // In the delete overloads each value is added before its name and with the sizes
-                // set the other way round from the lookups; parameters are matched by name, so a
+                // In the delete overloads each value is added before its name, with the same
+                // sizes as the lookups; parameters are matched by name, so a
                 // change here should be checked against the procedure.
-                da.CrearParam("@valorCampo", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo);
-                da.CrearParam("@nombreCampo", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo);
-                da.CrearParam("@valorCampo2", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo2);
-                da.CrearParam("@nombreCampo2", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo2);
+                da.CrearParam("@valorCampo", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo);
+                da.CrearParam("@nombreCampo", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo);
+                da.CrearParam("@valorCampo2", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo2);
+                da.CrearParam("@nombreCampo2", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo2);
 
                 da.EjecutarSPfromXML(nombreSP);
             }
@@ -424,12 +424,12 @@ namespace Obrilin.DAC
                 DataAccess da = ContextZ.CurrentConnection;
                 da.removeParams();
 
-                da.CrearParam("@valorCampo", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo);
-                da.CrearParam("@nombreCampo", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo);
-                da.CrearParam("@valorCampo2", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo2);
-                da.CrearParam("@nombreCampo2", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo2);
-                da.CrearParam("@valorCampo3", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo3);
-                da.CrearParam("@nombreCampo3", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo3);
+                da.CrearParam("@valorCampo", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo);
+                da.CrearParam("@nombreCampo", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo);
+                da.CrearParam("@valorCampo2", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo2);
+                da.CrearParam("@nombreCampo2", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo2);
+                da.CrearParam("@valorCampo3", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo3);
+                da.CrearParam("@nombreCampo3", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo3);
 
                 da.EjecutarSPfromXML(nombreSP);
             }
@@ -463,14 +463,14 @@ namespace Obrilin.DAC
                 DataAccess da = ContextZ.CurrentConnection;
                 da.removeParams();
 
-                da.CrearParam("@valorCampo", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo);
-                da.CrearParam("@nombreCampo", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo);
-                da.CrearParam("@valorCampo2", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo2);
-                da.CrearParam("@nombreCampo2", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo2);
-                da.CrearParam("@valorCampo3", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo3);
-                da.CrearParam("@nombreCampo3", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo3);
-                da.CrearParam("@valorCampo4", CalnevikDbType.STRING, 100, ParameterDirection.Input, valorCampo4);
-                da.CrearParam("@nombreCampo4", CalnevikDbType.STRING, 1000, ParameterDirection.Input, nombreCampo4);
+                da.CrearParam("@valorCampo", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo);
+                da.CrearParam("@nombreCampo", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo);
+                da.CrearParam("@valorCampo2", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo2);
+                da.CrearParam("@nombreCampo2", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo2);
+                da.CrearParam("@valorCampo3", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo3);
+                da.CrearParam("@nombreCampo3", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo3);
+                da.CrearParam("@valorCampo4", CalnevikDbType.STRING, 1000, ParameterDirection.Input, valorCampo4);
+                da.CrearParam("@nombreCampo4", CalnevikDbType.STRING, 100, ParameterDirection.Input, nombreCampo4);
 
                 da.EjecutarSPfromXML(nombreSP);
             }
@@ -547,10 +547,10 @@ namespace Obrilin.DAC
                 // A boolean parameter is given size 0, like the integer one.
                 da.CrearParam("@Activo", CalnevikDbType.BOOL, 0, ParameterDirection.Input, activo);
                 
-                // Convert.ToInt32 returns 0 for a null result, so a procedure that returns nothing
-                // reads as 0 here; a value that cannot be converted throws and is reported as
+                // The id is read from the first cell of the first table returned; a missing
+                // result or a value that cannot be converted throws and is reported as
                 // PROGRAMACION.
-                Int32 identity = Convert.ToInt32(da.EjecutarSPfromXML(nombreSP));
+                Int32 identity = Convert.ToInt32(da.EjecutarSPfromXML(nombreSP).Tables[0].Rows[0][0]);
                 return identity;
             }
             catch (SqlException e)
