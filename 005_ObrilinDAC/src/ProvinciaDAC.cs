@@ -285,10 +285,9 @@ namespace Obrilin.DAC
                 var data = ContextZ.CurrentConnection;
                 data.removeParams();
 
-                // The result goes through Convert.ToInt16 and then widens to int. A value outside
-                // -32768 to 32767 throws OverflowException, which the general catch wraps as
-                // TECNICO. A value that cannot be converted at all also ends up there.
-                return Convert.ToInt16(data.EjecutarSPfromXML(strStoredProcedure));
+                // The first cell of the first result table goes through Convert.ToInt32. A value
+                // that cannot be converted throws, which the general catch wraps as TECNICO.
+                return Convert.ToInt32(data.EjecutarSPfromXML(strStoredProcedure).Tables[0].Rows[0][0]);
             }
             catch (SqlException ex)
             {
@@ -390,13 +389,12 @@ namespace Obrilin.DAC
                 var data = ContextZ.CurrentConnection;
                 data.removeParams();
 
-                // In the delete overloads, each value is created before its name and declared with
-                // size 100, while the name is declared with size 1000. These sizes are the reverse
-                // of those used by the read overloads.
-                data.CrearParam("@valorCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo);
-                data.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo);
-                data.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo2);
-                data.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo2);
+                // In the delete overloads, each value is created before its name. Here the value
+                // is declared with size 1000 and the name with size 100, as in the read overloads.
+                data.CrearParam("@valorCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo);
+                data.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo);
+                data.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo2);
+                data.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo2);
 
                 data.EjecutarSPfromXML(strStoredProcedure);
             }
@@ -552,9 +550,9 @@ namespace Obrilin.DAC
                 // types.
                 data.CrearParam("@Activo", CalnevikDbType.Boolean, 0, ParameterDirection.Input, activo);
 
-                // Convert.ToInt32 throws if the result cannot be converted, and the general catch
-                // wraps that as TECNICO. A null result converts to 0.
-                return Convert.ToInt32(data.EjecutarSPfromXML(strStoredProcedure));
+                // Convert.ToInt32 is applied to the first cell of the first result table. It throws
+                // if that value cannot be converted, and the general catch wraps that as TECNICO.
+                return Convert.ToInt32(data.EjecutarSPfromXML(strStoredProcedure).Tables[0].Rows[0][0]);
             }
             catch (SqlException ex)
             {
