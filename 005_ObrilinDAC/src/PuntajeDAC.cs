@@ -369,7 +369,7 @@ namespace Obrilin.DAC
                 conn.removeParams();
 
                 // Retornar
-                int resultado = Convert.ToInt16(conn.EjecutarSPfromXML(spName));
+                int resultado = Convert.ToInt32(conn.EjecutarSPfromXML(spName).Tables[0].Rows[0][0]);
                 return resultado;
             }
             catch (System.Data.SqlClient.SqlException exc)
@@ -500,12 +500,12 @@ namespace Obrilin.DAC
                 // Quitar los Parametros
                 conn.removeParams();
 
-                // Parameters are added value first, then name, with the 100 and 1000 sizes
-                // attached in that order.
-                conn.CrearParam("@valorCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo);
-                conn.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo);
-                conn.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo2);
-                conn.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo2);
+                // Parameters are added value first, then name, with values at 1000 characters
+                // and names at 100, matching the read variant.
+                conn.CrearParam("@valorCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo);
+                conn.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo);
+                conn.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo2);
+                conn.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo2);
 
                 // Retornar
                 conn.EjecutarSPfromXML(spName);
@@ -555,12 +555,12 @@ namespace Obrilin.DAC
                 conn.removeParams();
 
                 // Same value-then-name ordering and sizes as the two-pair delete.
-                conn.CrearParam("@valorCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo);
-                conn.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo);
-                conn.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo2);
-                conn.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo2);
-                conn.CrearParam("@valorCampo3", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo3);
-                conn.CrearParam("@nombreCampo3", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo3);
+                conn.CrearParam("@valorCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo);
+                conn.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo);
+                conn.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo2);
+                conn.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo2);
+                conn.CrearParam("@valorCampo3", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo3);
+                conn.CrearParam("@nombreCampo3", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo3);
 
                 // Retornar
                 conn.EjecutarSPfromXML(spName);
@@ -612,14 +612,14 @@ namespace Obrilin.DAC
                 conn.removeParams();
 
                 // Follows the same value-then-name pattern as the other multi-pair deletes.
-                conn.CrearParam("@valorCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo);
-                conn.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo);
-                conn.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo2);
-                conn.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo2);
-                conn.CrearParam("@valorCampo3", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo3);
-                conn.CrearParam("@nombreCampo3", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo3);
-                conn.CrearParam("@valorCampo4", CalnevikDbType.VarChar, 100, ParameterDirection.Input, valorCampo4);
-                conn.CrearParam("@nombreCampo4", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, nombreCampo4);
+                conn.CrearParam("@valorCampo", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo);
+                conn.CrearParam("@nombreCampo", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo);
+                conn.CrearParam("@valorCampo2", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo2);
+                conn.CrearParam("@nombreCampo2", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo2);
+                conn.CrearParam("@valorCampo3", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo3);
+                conn.CrearParam("@nombreCampo3", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo3);
+                conn.CrearParam("@valorCampo4", CalnevikDbType.VarChar, 1000, ParameterDirection.Input, valorCampo4);
+                conn.CrearParam("@nombreCampo4", CalnevikDbType.VarChar, 100, ParameterDirection.Input, nombreCampo4);
 
                 // Retornar
                 conn.EjecutarSPfromXML(spName);
