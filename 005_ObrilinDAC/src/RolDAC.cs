@@ -342,10 +342,10 @@ namespace Obrilin.DAC
 				ContextZ ctx = new ContextZ(TXMode.RequiresNew, true);
 				DataAccess da = ContextZ.CurrentConnection;
 				da.removeParams();
-				da.CrearParam("@valorCampo",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo);
-				da.CrearParam("@nombreCampo",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo);
-				da.CrearParam("@valorCampo2",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo2);
-				da.CrearParam("@nombreCampo2",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo2);
+				da.CrearParam("@valorCampo",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo);
+				da.CrearParam("@nombreCampo",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo);
+				da.CrearParam("@valorCampo2",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo2);
+				da.CrearParam("@nombreCampo2",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo2);
                 
 				da.EjecutarSPfromXML(nombreSP);
 			}
@@ -377,12 +377,12 @@ namespace Obrilin.DAC
 				ContextZ ctx = new ContextZ(TXMode.RequiresNew, true);
 				DataAccess da = ContextZ.CurrentConnection;
 				da.removeParams();
-				da.CrearParam("@valorCampo",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo);
-				da.CrearParam("@nombreCampo",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo);
-				da.CrearParam("@valorCampo2",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo2);
-				da.CrearParam("@nombreCampo2",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo2);
-				da.CrearParam("@valorCampo3",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo3);
-				da.CrearParam("@nombreCampo3",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo3);
+				da.CrearParam("@valorCampo",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo);
+				da.CrearParam("@nombreCampo",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo);
+				da.CrearParam("@valorCampo2",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo2);
+				da.CrearParam("@nombreCampo2",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo2);
+				da.CrearParam("@valorCampo3",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo3);
+				da.CrearParam("@nombreCampo3",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo3);
                 
 				da.EjecutarSPfromXML(nombreSP);
 			}
@@ -414,14 +414,14 @@ namespace Obrilin.DAC
 				ContextZ ctx = new ContextZ(TXMode.RequiresNew, true);
 				DataAccess da = ContextZ.CurrentConnection;
 				da.removeParams();
-				da.CrearParam("@valorCampo",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo);
-				da.CrearParam("@nombreCampo",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo);
-				da.CrearParam("@valorCampo2",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo2);
-				da.CrearParam("@nombreCampo2",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo2);
-				da.CrearParam("@valorCampo3",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo3);
-				da.CrearParam("@nombreCampo3",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo3);
-				da.CrearParam("@valorCampo4",CalnevikDbType.VarChar,100,ParameterDirection.Input,valorCampo4);
-				da.CrearParam("@nombreCampo4",CalnevikDbType.VarChar,1000,ParameterDirection.Input,nombreCampo4);
+				da.CrearParam("@valorCampo",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo);
+				da.CrearParam("@nombreCampo",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo);
+				da.CrearParam("@valorCampo2",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo2);
+				da.CrearParam("@nombreCampo2",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo2);
+				da.CrearParam("@valorCampo3",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo3);
+				da.CrearParam("@nombreCampo3",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo3);
+				da.CrearParam("@valorCampo4",CalnevikDbType.VarChar,1000,ParameterDirection.Input,valorCampo4);
+				da.CrearParam("@nombreCampo4",CalnevikDbType.VarChar,100,ParameterDirection.Input,nombreCampo4);
                 
 				da.EjecutarSPfromXML(nombreSP);
 			}
