@@ -472,7 +472,7 @@ namespace Obrilin.DAC
                 // The first column of the first row of the first table is read. If the procedure
                 // returns no rows, the index fails before conversion and the failure is rethrown
                 // under the NotSpecified category.
-                int result = Convert.ToInt16(miAcceso.EjecutarSPfromXML(spName).Tables[0].Rows[0][0]);
+                int result = Convert.ToInt32(miAcceso.EjecutarSPfromXML(spName).Tables[0].Rows[0][0]);
 
                 return result;
             }
