@@ -255,7 +255,7 @@ namespace Obrilin.DAC
 
                 // Both an empty result table and a DBNull in the first cell throw here. They reach
                 // the generic catch below and come back as a GenericFailure, not as a zero id.
-                int iRetorno = Convert.ToInt16((da.EjecutarSPfromXML(strSP)).Tables[0].Rows[0][0]);
+                int iRetorno = Convert.ToInt32((da.EjecutarSPfromXML(strSP)).Tables[0].Rows[0][0]);
                 return iRetorno;
             }
             catch (SqlException e)
