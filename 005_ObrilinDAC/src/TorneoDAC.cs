@@ -462,8 +462,8 @@ namespace Obrilin.DAC
 		}
 
 		/// <summary>
-		/// Here the value parameters are created before the name parameters and with the sizes 100
-		/// and 1000 the other way round from the lookup overloads. Parameters are bound by name, so
+		/// Here the value parameters are created before the name parameters, with the same sizes
+		/// as the lookup overloads. Parameters are bound by name, so
 		/// the creation order does not change which argument reaches which procedure parameter.
 		/// </summary>
 		public static void EliminarTorneoPorCampos(string nombreCampo, string valorCampo, string nombreCampo2, string valorCampo2)
@@ -477,10 +477,10 @@ namespace Obrilin.DAC
 
 				dtaT3.removeParams();
 
-				dtaT3.CrearParam("@valorCampo", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo);
-				dtaT3.CrearParam("@nombreCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo);
-				dtaT3.CrearParam("@valorCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo2);
-				dtaT3.CrearParam("@nombreCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo2);
+				dtaT3.CrearParam("@valorCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo);
+				dtaT3.CrearParam("@nombreCampo", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo);
+				dtaT3.CrearParam("@valorCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo2);
+				dtaT3.CrearParam("@nombreCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo2);
 				dtaT3.EjecutarSPfromXML(g_Procedimiento);
 			}
 			catch (SqlException exceptSQL)
@@ -513,12 +513,12 @@ namespace Obrilin.DAC
 
 				dtaT3.removeParams();
 
-				dtaT3.CrearParam("@valorCampo", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo);
-				dtaT3.CrearParam("@nombreCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo);
-				dtaT3.CrearParam("@valorCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo2);
-				dtaT3.CrearParam("@nombreCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo2);
-				dtaT3.CrearParam("@valorCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo3);
-				dtaT3.CrearParam("@nombreCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo3);
+				dtaT3.CrearParam("@valorCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo);
+				dtaT3.CrearParam("@nombreCampo", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo);
+				dtaT3.CrearParam("@valorCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo2);
+				dtaT3.CrearParam("@nombreCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo2);
+				dtaT3.CrearParam("@valorCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo3);
+				dtaT3.CrearParam("@nombreCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo3);
 				dtaT3.EjecutarSPfromXML(g_Procedimiento);
 			}
 			catch (SqlException exceptSQL)
@@ -551,14 +551,14 @@ namespace Obrilin.DAC
 
 				dtaT3.removeParams();
 
-				dtaT3.CrearParam("@valorCampo", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo);
-				dtaT3.CrearParam("@nombreCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo);
-				dtaT3.CrearParam("@valorCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo2);
-				dtaT3.CrearParam("@nombreCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo2);
-				dtaT3.CrearParam("@valorCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo3);
-				dtaT3.CrearParam("@nombreCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo3);
-				dtaT3.CrearParam("@valorCampo4", CalnevikDbType.String, 100, ParameterDirection.Input, valorCampo4);
-				dtaT3.CrearParam("@nombreCampo4", CalnevikDbType.String, 1000, ParameterDirection.Input, nombreCampo4);
+				dtaT3.CrearParam("@valorCampo", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo);
+				dtaT3.CrearParam("@nombreCampo", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo);
+				dtaT3.CrearParam("@valorCampo2", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo2);
+				dtaT3.CrearParam("@nombreCampo2", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo2);
+				dtaT3.CrearParam("@valorCampo3", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo3);
+				dtaT3.CrearParam("@nombreCampo3", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo3);
+				dtaT3.CrearParam("@valorCampo4", CalnevikDbType.String, 1000, ParameterDirection.Input, valorCampo4);
+				dtaT3.CrearParam("@nombreCampo4", CalnevikDbType.String, 100, ParameterDirection.Input, nombreCampo4);
 				dtaT3.EjecutarSPfromXML(g_Procedimiento);
 			}
 			catch (SqlException exceptSQL)
