@@ -28,7 +28,7 @@ namespace Calnevik.DAC.SqlServerCe
 			{
 				CheckDisposed();
 				this.openConnection();
-				cmd = this.createCommand(name, CommandType.StoredProcedure);
+				cmd = this.createCommand(XmlHelper.GenerarConsultaSQL(this.PathXmlSP, name, ObtenerListaParametros()), CommandType.Text);
 				valor = cmd.ExecuteScalar();
 			}
 			catch(Exception e) 
@@ -52,7 +52,7 @@ namespace Calnevik.DAC.SqlServerCe
 			{
 				CheckDisposed();
 				this.openConnection();
-				cmd = this.createCommand(name, CommandType.StoredProcedure);
+				cmd = this.createCommand(XmlHelper.GenerarConsultaSQL(this.PathXmlSP, name, ObtenerListaParametros()), CommandType.Text);
 				res = cmd.ExecuteNonQuery();
 			}
 			catch(Exception e) 
@@ -77,7 +77,7 @@ namespace Calnevik.DAC.SqlServerCe
 			{
 				CheckDisposed();
 				this.openConnection();
-				cmd = this.createCommand(name, CommandType.StoredProcedure);
+				cmd = this.createCommand(XmlHelper.GenerarConsultaSQL(this.PathXmlSP, name, ObtenerListaParametros()), CommandType.Text);
 				IDbDataAdapter adapter = new SqlCeDataAdapter();
 				adapter.SelectCommand = cmd;
 				adapter.Fill(result);
