@@ -112,7 +112,8 @@ namespace Calnevik.DAC.SqlServerCe
                                 else
                                 {
                                     val = "'" + val.Replace("'", "''") + "'";
-                                    val = val.Replace(",", ".");
+                                    if (!(parametros[i].Valor is string))
+                                        val = val.Replace(",", ".");
                                 }
                         }
                     }

@@ -63,7 +63,7 @@ namespace Obrilin.Tests
         public void LosErroresTecnicosQuedanRegistrados()
         {
             new ObrilinTechException("Falla, de prueba", ObrilinTechException.TipoError.Sistema).Loguear();
-            Assert.Equal("Falla. de prueba", Consultar("SELECT MensajePublico FROM LogErrores"));
+            Assert.Equal("Falla, de prueba", Consultar("SELECT MensajePublico FROM LogErrores"));
         }
     }
 }
