@@ -46,7 +46,7 @@ namespace Calnevik.Exceptions
         /// <param name="idExcepcion">The ID of the exception.</param>
         public CalnevikTechException(string mensajePublico, TipoError tipo, bool tratamientoEspecial, string idExcepcion)
         {
-            this.TipoExcepcion = "Funcional";
+            this.TipoExcepcion = "Tecnica";
             this.MensajePublico = mensajePublico;
             this.Tipo = tipo;
             this.TratamientoEspecial = tratamientoEspecial;
