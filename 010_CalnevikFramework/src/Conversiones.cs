@@ -589,10 +589,10 @@ namespace Calnevik.Framework
         {
             
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            // Always stored as JPEG, whatever the source format. GetBuffer returns the stream's
-            // internal array, whose length can exceed the bytes written.
+            // Always stored as JPEG, whatever the source format. ToArray copies only the bytes
+            // written.
             image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-            return ms.GetBuffer();
+            return ms.ToArray();
         }
     } 
 }
