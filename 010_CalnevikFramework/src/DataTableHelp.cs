@@ -175,7 +175,7 @@ namespace Calnevik.Framework
             {
                 // Source row i fills output column i+2, and source column j fills output row j-2.
                 // For example, source row 0, column 2 goes to output row 0, column 2.
-                for (int j = 2; j < tepivot.Columns.Count - 1; j++)
+                for (int j = 2; j < source.Columns.Count; j++)
                 {
                     //tener en cuenta que la segunda col no es un original ya que en 0 estan las cabeceras
                     //este       i - 1  + 1 :: para correjir las columnas
