@@ -300,7 +300,8 @@ namespace Calnevik.Framework
             // contains it. Examples: 100 before "< 200", 1000 before "< 2000". Compound words are
             // built recursively, so 16 is "DIECI"+"SEIS" and 21 is "VEINTI"+"UNO".
             value = Math.Truncate(value);
-            if (value == 0) Num2Text = "CERO";
+            if (value < 0) Num2Text = "MENOS " + ConvertirNumeroToTexto(-value);
+            else if (value == 0) Num2Text = "CERO";
             else if (value == 1) Num2Text = "UNO";
             else if (value == 2) Num2Text = "DOS";
             else if (value == 3) Num2Text = "TRES";
