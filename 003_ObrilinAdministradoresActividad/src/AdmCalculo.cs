@@ -132,7 +132,7 @@ namespace Obrilin.Administradores.Actividad
                     return;
 
                 int cantidadMarcadasDeCarrera = 0;
-                int cantidadMarcadasDEnRelojate = 0;
+                int cantidadMarcadasFueraDelDia = 0;
                 bool ordernarPorVComparadasEnAjustes = true;
                 int countForPuestos = 0;
 
@@ -147,7 +147,7 @@ namespace Obrilin.Administradores.Actividad
                         if (objResultado.EntroEnElDia)
                             cantidadMarcadasDeCarrera += 1;
                         else
-                            cantidadMarcadasDEnRelojate += 1;
+                            cantidadMarcadasFueraDelDia += 1;
                     }
                     else
                     {
@@ -158,7 +158,7 @@ namespace Obrilin.Administradores.Actividad
                 // When a later-day arrival falls within the scoring places, the flag passed to
                 // AdmPuntajes stays true only if MaximoCarreraAnormal is set and the same-day
                 // arrivals exceed it. With no later-day arrivals, the flag stays true.
-                if (cantidadMarcadasDEnRelojate > 0)
+                if (cantidadMarcadasFueraDelDia > 0)
                 {
                     if (objCarrera.Suelta.MaximoCarreraAnormal != 0 && cantidadMarcadasDeCarrera > objCarrera.Suelta.MaximoCarreraAnormal)
                     {
@@ -995,7 +995,7 @@ namespace Obrilin.Administradores.Actividad
                 tiempoDeVueloProporcional = ObtenerTiempoVueloReloj(objCarrera, objMarcada, objPalomar, objResultado);
                 // Keeps the raw clock-corrected time, so Tiempo shows the real flight time even
                 // after tiempoDeVueloProporcional is increased.
-                double tiempoDeVueloProporcionalallochinganokanada = tiempoDeVueloProporcional;
+                double tiempoDeVueloReloj = tiempoDeVueloProporcional;
 
                 //Obtengo la velocidad de acuerdo a los metros de la distancias y el tiempo de vuelo.
                 velocidad = distancia / (Convert.ToDecimal(tiempoDeVueloProporcional) / 3600);
@@ -1083,7 +1083,7 @@ namespace Obrilin.Administradores.Actividad
                     objResultado.Auxiliar = "0:00:00";
                 }
 
-                tiempoVueloMinimoProporcionalEnString = ConvertirSegundosaString(Convert.ToDecimal(tiempoDeVueloProporcionalallochinganokanada));
+                tiempoVueloMinimoProporcionalEnString = ConvertirSegundosaString(Convert.ToDecimal(tiempoDeVueloReloj));
                 objResultado.Tiempo = tiempoVueloMinimoProporcionalEnString;
 
                 return objResultado;
