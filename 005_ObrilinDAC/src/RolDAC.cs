@@ -493,7 +493,7 @@ namespace Obrilin.DAC
 				// The first column of the first row of the first returned table is taken as the
 				// new role's id, so the procedure must end with a select that returns it; a null
 				// there converts to 0.
-				int insertedId= (int) Convert.ToInt32(da.EjecutarSPfromXML(nombreSP).Tables[0].Rows[0][0]);
+				int insertedId= Convert.ToInt32(da.EjecutarSPfromXML(nombreSP).Tables[0].Rows[0][0]);
 				return insertedId;
 			}
 			catch (SqlException e)

@@ -256,9 +256,6 @@ namespace Calnevik.Framework
         public static DataTable DataGridViewToDataTable(DataGridView dataGridView, string pFullPath_toExport, string nameSheet)
         {
 
-                //keep the original datasource
-                object UnorignalDataSource = dataGridView.DataSource;
-
                 DataTable dt = new DataTable();
 
                 if (dataGridView.DataSource is DataSet)
