@@ -752,7 +752,7 @@ namespace Obrilin
 
                     // Rosa de los vientos calculation must have IdTipoAjuste 0. The message says
                     // the adjustment comes from the wind instead.
-                    if (t.IdTipoCalculo == Torneo.TipoCalculo.ROSAVIENTOS.ToString() && t.IdTipoAjuste != 0)
+                    if (t.IdTipoCalculo == Torneo.TipoCalculo.ROSAVIENTOS.ToString() && t.IdTipoAjuste != (int)Torneo.TipoAjuste.NINGUNO)
                         throw new ObrilinFuncException("Un Torneo que tiene tipo de Cálculo Rosa de los Vientos no puede tener un tipo de ajuste ya que " + " el ajuste se hace por el viento. ");
 
 
@@ -982,7 +982,7 @@ namespace Obrilin
                         }
                         // The census button is shown only when a census type is set. 0 means no
                         // census, which is also the default given to new rows.
-                        if (t.IdTipoCenso != 0)
+                        if (t.IdTipoCenso != (int)Torneo.TipoCenso.NINGUNO)
                         {
                             btnCenso.Visible = true;
                         }

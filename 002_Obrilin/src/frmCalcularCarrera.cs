@@ -375,7 +375,7 @@ namespace Obrilin
                     string mensajeCenso = string.Empty;
                     // Only a tournament whose IdTipoCenso is 1 adds the pigeon census to the
                     // warning; any other value mentions bonuses alone.
-                    if (torneo.IdTipoCenso == 1)
+                    if (torneo.IdTipoCenso == (int)Torneo.TipoCenso.PALOMAR)
                     {
                         mensajeCenso = " y el Censo de Palomas";
                     }

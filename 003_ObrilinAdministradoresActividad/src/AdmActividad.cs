@@ -19,8 +19,8 @@ namespace Obrilin.Administradores.Actividad
             {
                 if (objCarrera.CantiPalomas == 0) throw new ObrilinFuncException("Debe ingresar la cantidad de Palomas que compitieron");
                 if (objCarrera.CantiPuestos == 0) throw new ObrilinFuncException("Debe ingresar la cantidad de Puestos de la carrera");
-                if (objTorneo.SistemaDePuntaje == 3 && objCarrera.CantiPuestos > 30) throw new ObrilinFuncException("Al utilizar el sistema de puntaje Tabla de Puntajes, la cantidad de puestos no puede ser mayor a 30.");
-                if (objTorneo.SistemaDePuntaje == 5 && objCarrera.CantiPuestos > 100) throw new ObrilinFuncException("Al utilizar el sistema de puntajes Vicente Lopez, la cantidad de puestos no puede ser mayor a 100.");
+                if (objTorneo.SistemaDePuntaje == (int)Torneo.TiposPuntaje.TABLA_DE_PUNTAJES && objCarrera.CantiPuestos > 30) throw new ObrilinFuncException("Al utilizar el sistema de puntaje Tabla de Puntajes, la cantidad de puestos no puede ser mayor a 30.");
+                if (objTorneo.SistemaDePuntaje == (int)Torneo.TiposPuntaje.VICENTE_LOPEZ && objCarrera.CantiPuestos > 100) throw new ObrilinFuncException("Al utilizar el sistema de puntajes Vicente Lopez, la cantidad de puestos no puede ser mayor a 100.");
 
                 AdmSueltas.ValidarSuelta(objCarrera.Suelta, objTorneo);
 

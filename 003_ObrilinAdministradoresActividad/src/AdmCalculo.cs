@@ -64,7 +64,7 @@ namespace Obrilin.Administradores.Actividad
                     // Any non-zero adjustment type on a coordinates tournament switches ranking to
                     // OrderPuestosVueloMinimo. That method depends on the Auxiliar value set by
                     // the FCA calculator.
-                    if(objTorneo.IdTipoAjuste!= 0)
+                    if(objTorneo.IdTipoAjuste != (int)Torneo.TipoAjuste.NINGUNO)
                         ejecutarOrdernarPorPuestoOriginal = false;
                 }
 
@@ -672,11 +672,11 @@ namespace Obrilin.Administradores.Actividad
                             objResultado.IdSuelta = objCarrera.Suelta.IdSuelta;
                             objResultado.TipoResultado = TipoDeResultado;
 
-                            if (objTorneo.IdTipoAjuste == 2)
+                            if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO_CORDOBA)
                             {
                                 objResultado = CalcularMarcadaPorCoordenadasAjusteVueloMinimoFCA(objCarrera, objMarcada, objPalomar, objResultado, objTorneo, unidadMedida);
                             }
-                            else if (objTorneo.IdTipoAjuste == 3)
+                            else if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO)
                             {
                                 objResultado = CalcularMarcadaPorCoordenadasAjusteVueloMinimoFCA(objCarrera, objMarcada, objPalomar, objResultado, objTorneo, unidadMedida);
                             }
@@ -702,11 +702,11 @@ namespace Obrilin.Administradores.Actividad
                                 objResultado.IdSuelta = objCarrera.Suelta.IdSuelta;
                                 objResultado.TipoResultado = TipoDeResultado;
 
-                                if (objTorneo.IdTipoAjuste == 2)
+                                if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO_CORDOBA)
                                 {
                                     objResultado = CalcularMarcadaPorCoordenadasAjusteVueloMinimoFCA(objCarrera, objMarcada, objPalomar, objResultado, objTorneo, unidadMedida);
                                 }
-                                else if (objTorneo.IdTipoAjuste == 3)
+                                else if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO)
                                 {
                                     objResultado = CalcularMarcadaPorCoordenadasAjusteVueloMinimoFCA(objCarrera, objMarcada, objPalomar, objResultado, objTorneo, unidadMedida);
                                 }
@@ -732,11 +732,11 @@ namespace Obrilin.Administradores.Actividad
                                 objResultado.IdSuelta = objCarrera.Suelta.IdSuelta;
                                 objResultado.TipoResultado = TipoDeResultado;
 
-                                if (objTorneo.IdTipoAjuste == 2)
+                                if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO_CORDOBA)
                                 {
                                     objResultado = CalcularMarcadaPorCoordenadasAjusteVueloMinimoFCA(objCarrera, objMarcada, objPalomar, objResultado, objTorneo, unidadMedida);
                                 }
-                                else if (objTorneo.IdTipoAjuste == 3)
+                                else if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO)
                                 {
                                     objResultado = CalcularMarcadaPorCoordenadasAjusteVueloMinimoFCA(objCarrera, objMarcada, objPalomar, objResultado, objTorneo, unidadMedida);
                                 }

@@ -24,38 +24,38 @@ namespace Obrilin.Administradores.Actividad
 
             // Each branch computes the unit value before the score where a system has one, and
             // system 2 derives it by scoring the last-place result.
-            if (objTorneo.SistemaDePuntaje == 1)
+            if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.DISTANCIA_Y_TIEMPO)
             {
                 //Distancia y tiempo
                 puntosUltimoPuesto = ObtenerPuntosUltimoPuesto(objCarrera, objResultadoPrimerPuesto);
                 puntosPuesto= CalcularPuntosPuestoDistanciayTiempo(puntosUltimoPuesto, objTorneo, objResultado, carreraNormal, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 2)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.PORCENTAJE_DE_VELOCIDAD)
             {
                 //Porcentaje velocidad
                 puntosUltimoPuesto = CalcularPuntosPuestoPorcentajeVelocidad(objTorneo, objResultadoUltimoPuesto, objResultadoPrimerPuesto, carreraNormal, objCarrera);
                 puntosPuesto = CalcularPuntosPuestoPorcentajeVelocidad(objTorneo, objResultado, objResultadoPrimerPuesto, carreraNormal, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 3)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.TABLA_DE_PUNTAJES)
             {
                 //Tabla de puntajes ENSENADA
                 DataTable dtPuestos = AdmPuntaje.ObtenerPuntajeTablaPuntajeEnsenada();
                 puntosPuesto = CalcularPuntosPuestoTablaPuntajes(objTorneo, objResultado, dtPuestos, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 4)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.PUNTAJE_CORDOBA)
             {
                 //Córdoba
                 puntosUltimoPuesto = ObtenerPuntosUltimoPuestoCordoba(objCarrera);
                 puntosPuesto = CalcularPuntosPuestoCordoba(puntosUltimoPuesto, objTorneo, objResultado, carreraNormal, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 5)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.VICENTE_LOPEZ)
             {
                 //Tabla de puntajes 2012                
                 DataTable dtPuestos = AdmPuntaje.ObtenerPuntajeTablaPuntajeVicenteLopez();
                 puntosPuesto = CalcularPuntosPuestoTablaPuntajesVicenteLopez(objTorneo, objResultado, dtPuestos, objCarrera);
             }
 
-            else if (objTorneo.SistemaDePuntaje == 7)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.KMs_CORRIDOS)
             {
                 //KM Corridos   
                 puntosUltimoPuesto =  ObtenerPuntosUltimoPuestoKmCorridos(objCarrera);
@@ -64,25 +64,25 @@ namespace Obrilin.Administradores.Actividad
 
             
             
-            else if (objTorneo.SistemaDePuntaje == 6)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.PERSONALIZADO)
             {
                 //Tabla de puntajes 2012                
                 DataTable dtPuestos = AdmPuntaje.ObtenerPuntajeTablaPuntajeVicenteLopez();
                 puntosPuesto = CalcularPuntosPuestoTablaPuntajesVicenteLopez(objTorneo, objResultado, dtPuestos, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 8)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.KMs_Y_PALOMAS)
             {
                 //Circuito Sud
                 puntosUltimoPuesto = ObtenerPuntosUltimoPuestoCircuitoSud(objCarrera);
                 puntosPuesto = CalcularPuntosPuestoCircuitoSud(puntosUltimoPuesto, objTorneo, objResultado, carreraNormal, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 9)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.TRADICIONAL)
             {
                 //Tradicional
                 puntosUltimoPuesto = ObtenerPuntosUltimoPuestoTradicional(objCarrera);
                 puntosPuesto = CalcularPuntosPuestoTradicional(puntosUltimoPuesto, objTorneo, objResultado, carreraNormal, objCarrera);
             }
-            else if (objTorneo.SistemaDePuntaje == 10)
+            else if (objTorneo.SistemaDePuntaje == (int)Entidades.Torneo.TiposPuntaje.DISTANCIA_TIEMPO_Y_PALOMAS)
             {
                 //Distancia Tiempo y Palomas
                 puntosUltimoPuesto = ObtenerVariableUltimoPuestoDistanciaTiempoyPalomas(objCarrera);

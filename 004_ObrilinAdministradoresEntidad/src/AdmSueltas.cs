@@ -336,7 +336,7 @@ namespace Obrilin.Administradores.Entidad
             {
                 // Adjustment types 2 and 3 both count as minimum flight. Any other value,
                 // including 0, does not.
-                if (objTorneo.IdTipoAjuste == 3 || objTorneo.IdTipoAjuste == 2)
+                if (objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO || objTorneo.IdTipoAjuste == (int)Torneo.TipoAjuste.VUELO_MINIMO_CORDOBA)
                 {
                     return true;
                 }
