@@ -246,7 +246,7 @@ namespace Obrilin.DAC
 				da.removeParams();
 				// Reads only the first column of the first row of the first result table; an empty
 				// result set throws here and is wrapped by the general catch below.
-				int maxId = Convert.ToInt16(da.EjecutarSPfromXML(nombreSP).Tables[0].Rows[0][0]);
+				int maxId = Convert.ToInt32(da.EjecutarSPfromXML(nombreSP).Tables[0].Rows[0][0]);
 				return maxId;
 			}
 			catch (SqlException e)
