@@ -41,14 +41,17 @@ namespace Obrilin.Entidades
         }
 
 		/// <summary>
-		/// The inverse of the method above: 30°, 30', 0" gives 30 + 30/60 + 0 = 30.5.
+		/// The inverse of the method above: 30°, 30', 0" gives 30 + 30/60 + 0 = 30.5. The sign of
+		/// the degrees (at 0°, of the minutes or seconds) is the sign of the whole angle, so -34°, 36'
+		/// and -34°, -36' both give -34.6.
 		/// </summary>
 		public static decimal ConvertirAnguloToRadian(int grados, int minutos, int segundos)
 		{
 			decimal gra = System.Convert.ToDecimal(grados);
 			decimal min = System.Convert.ToDecimal(minutos);
 			decimal seg = System.Convert.ToDecimal(segundos);
-			decimal radians = gra + (min / 60) + (seg / 3600);
+			decimal signo = (gra < 0 || (gra == 0 && (min < 0 || seg < 0))) ? -1 : 1;
+			decimal radians = signo * (Math.Abs(gra) + (Math.Abs(min) / 60) + (Math.Abs(seg) / 3600));
 			return radians;
 		}
 

@@ -43,8 +43,10 @@ namespace Obrilin
 				decimal minutos  = System.Convert.ToDecimal(txtMinutos.Text);
 				decimal segundos = System.Convert.ToDecimal(txtSegundos.Text);
 				// Result stays in degrees and uses decimal arithmetic: 30° 15' 36" gives 30 +
-				// 15/60 + 36/3600 = 30.26.
-				decimal valor    = grados + minutos/60 + segundos /3600;
+				// 15/60 + 36/3600 = 30.26. The sign of the degrees (at 0°, of the minutes or
+				// seconds) is the sign of the whole angle, so -30° 15' 36" gives -30.26.
+				decimal signo    = (grados < 0 || (grados == 0 && (minutos < 0 || segundos < 0))) ? -1 : 1;
+				decimal valor    = signo * (Math.Abs(grados) + Math.Abs(minutos)/60 + Math.Abs(segundos) /3600);
 					
 				txtDecimal.Text = valor.ToString();
 			}

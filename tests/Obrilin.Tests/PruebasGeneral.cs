@@ -64,8 +64,12 @@ namespace Obrilin.Tests
             List<string> textos = Dialogos.Responder(() => Pulsar(palomares, "btnGuardar"), Usuario(null));
             Assert.Contains("Debe ingresar una dirección", textos[1]);
             Escribir(palomares, "Direccion", "Calle 1");
+            // Al sur: los minutos se alejan del ecuador, como los grados.
+            Escribir(palomares, "LatitudGrado", -34);
+            Escribir(palomares, "LatitudMinuto", 36);
             Dialogos.Responder(() => Pulsar(palomares, "btnGuardar"), Usuario(null));
             Assert.Equal("Los Pinos", AdmPalomares.ObtenerPalomaresActivos().Single().Nombre);
+            Assert.Equal(-34.6m, AdmPalomares.ObtenerPalomaresActivos().Single().Latitud);
 
             Dialogos.Responder(() => Pulsar(palomares, "radButton1"), Usuario(null));
             Assert.Equal(0, Grilla(palomares).Rows.Count);

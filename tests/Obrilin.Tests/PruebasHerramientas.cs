@@ -39,6 +39,11 @@ namespace Obrilin.Tests
             Escribir(ventana, "txtSegundos", 36);
             Assert.Empty(Pulsar(ventana, "button1"));
             Assert.Equal(30.26m, decimal.Parse(Leer(ventana, "txtDecimal")));
+
+            // El signo de los grados vale para todo el ángulo.
+            Escribir(ventana, "txtGrados", -30);
+            Pulsar(ventana, "button1");
+            Assert.Equal(-30.26m, decimal.Parse(Leer(ventana, "txtDecimal")));
             ventana.Close();
         }
 
