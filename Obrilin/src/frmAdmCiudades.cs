@@ -420,10 +420,10 @@ namespace Obrilin
                             AdmActividad.ModificarCiudad(parametro);
                             MessageBox.Show("Se realizó la modificación exitosamente", "Obrilin");
                         }
+                        // Only after a save; cancelling the dialog keeps unsaved new rows and
+                        // in-grid edits.
+                        this.CargarGrilla();
                     }
-                    // The grid is reloaded even when the user cancels the dialog. Unsaved new rows
-                    // and in-grid edits are therefore discarded either way.
-                    this.CargarGrilla();
                 }
             }
             catch (Obrilin.Exceptions.ObrilinFuncException ex)

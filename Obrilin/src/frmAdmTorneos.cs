@@ -776,10 +776,10 @@ namespace Obrilin
                             AdmTorneos.ModificarTorneo(t);
                             MessageBox.Show("Se realizó la modificación exitosamente", "Obrilin");
                         }
+                        // Only after a save; cancelling the confirmation keeps the pending edits
+                        // in the grid.
+                        CargarGrilla();
                     }
-                    // Reloads even when the user cancels the confirmation, which discards the
-                    // pending edits in the grid.
-                    CargarGrilla();
 
 
                 }

@@ -570,10 +570,10 @@ namespace Obrilin
 							AdmCarreras.ModificarCarrera(objCarrera);
 							MessageBox.Show("La modificación se realizó exitosamente", "Obrilin");
 						}   
+						// Only after a save; without confirmation, edits and rows added with
+						// Nuevo stay.
+						CargarGrilla();
 					}
-					// The grid reloads whether or not the user confirmed. Unconfirmed edits and
-					// rows added with Nuevo are discarded.
-					CargarGrilla();
 				}
 			}
 			catch (ObrilinFuncException exF)

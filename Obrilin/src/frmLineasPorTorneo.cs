@@ -617,10 +617,10 @@ namespace Obrilin
 						AdmLineas.ModificarLinea(lin);
 						MessageBox.Show("Se realizó la modificación exitosamente", "Obrilin");
 					}
+					// Only after a save; cancelling the prompt keeps unsaved edits and rows added
+					// by Nuevo.
+					CargarGrilla();
 				}
-				// Runs even when the user cancels the prompt, so unsaved edits and rows added by
-				// Nuevo are thrown away either way.
-				CargarGrilla();
 			}
 			catch (ObrilinFuncException fex)
 			{

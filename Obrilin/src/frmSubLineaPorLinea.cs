@@ -591,11 +591,10 @@ namespace Obrilin
                             AdmSubLineas.ModificarSubLinea(subLinea);
                             MessageBox.Show("Se realizó la modificación exitosamente", "Obrilin");
                         }
+                        // Only after a save; cancelling the confirmation keeps unsaved edits and
+                        // Nuevo rows.
+                        CargarGrilla();
                     }
-                    // The grid reloads even when the user cancels the confirmation. Any unsaved
-                    // edits and Nuevo rows are then thrown away and replaced by what the store
-                    // holds.
-                    CargarGrilla();
                 }
            }
             catch (ObrilinFuncException ex)

@@ -155,6 +155,29 @@ namespace Obrilin.Tests
         }
 
         [Fact]
+        public void CancelarLaPreguntaDeGuardarConservaLoEscritoEnLaGrilla()
+        {
+            Torneo torneo = PruebasDatosEntidades.NuevoTorneo("Apertura", 3);
+            AdmLineas.InsertarLinea(new Linea(0, torneo.IdTorneo, "PICHONES", ""));
+            AdmSubLineas.InsertarSubLinea(new SubLinea(0, 1, "MIXTA", "", torneo.IdTorneo));
+            PruebasDatosEntidades.NuevaCarrera(torneo, 1, 1, "Junín");
+            AdmParametro.InsertarParametro(new Parametro(0, "Ciudades", "Junín", "", "", "", "", "", "", "", "", ""));
+            frmLineasPorTorneo lineas = new frmLineasPorTorneo();
+            lineas.ObjTorneo = torneo;
+            foreach (var (ventana, guardar, columna, valor) in new (Form, string, string, string)[] {
+                (new frmAdmTorneos(), "btnGuardarC", "Nombre", "Clausura"), (lineas, "btnGuardarC", "Nombre", "ADULTAS"),
+                (new frmSubLineaPorLinea(1), "btnGuardar", "Nombre", "ADULTAS"), (new frmCarrerasPorSubLinea(1), "btnGuardar", "Nombre", "Pergamino"),
+                (new frmAdmCiudades(1), "btnGuardarC", "Parametro1", "Pergamino") })
+            {
+                Dialogos.Responder(() => ventana.Show());
+                Escribir(ventana, columna, valor);
+                Dialogos.Responder(() => Pulsar(ventana, guardar), Usuario(null, "Cancel"));
+                Assert.Equal(valor, Grilla(ventana).CurrentRow.Cells[columna].Value);
+                ventana.Close();
+            }
+        }
+
+        [Fact]
         public void BorrarUnaCategoriaNuncaGuardadaNoBorraLasCarrerasDeUnCampeonatoSimple()
         {
             Torneo simple = AdmTorneos.InsertarTorneo(new Torneo(0, "", Torneo.TipoCalculo.COORDENADAS.ToString(), 3, "Simple", 2024,
