@@ -10,7 +10,7 @@ namespace Obrilin.Administradores.Entidad {
             ObrilinTechException e;
             try {
                 car.Carrera = AdmCarreras.ObtenerCarreraPorId(idCarrera);
-                car.Torneo = AdmTorneos.ObtenerTorneoPorId(car.Carrera.IdCarrera);
+                car.Torneo = AdmTorneos.ObtenerTorneoPorId(car.Carrera.IdTorneo);
                 // Only Fraternal tournaments load the line and sub-line; for any other kind, Linea
                 // and SubLinea keep whatever the new CarreraTorneo holds.
                 if (car.Torneo.IdCompeticion == Convert.ToInt32(Torneo.TipoTorneo.CON_LINEAS))

@@ -91,6 +91,10 @@ namespace Obrilin.Tests
             Assert.Equal(new object[] { 1, "Fondo", 2024, "PICHONES", "Apertura" }, AdmSubLineas.ObtenerListadoSubLineas().Rows[0].ItemArray);
             Assert.Equal(new[] { "Junín" }, AdmCarreras.ObtenerCarrerasPorSubLineas(categoria.IdSubLinea).Cast<Carrera>().Select(c => c.Nombre));
 
+            // La carrera 2 es del campeonato 1: trae su campeonato, su línea y su categoría.
+            CarreraTorneo segunda = AdmCarreraTorneo.ObtenerCarreraTorneoPorIdCarrera(NuevaCarrera(torneo, linea.IdLinea, categoria.IdSubLinea, "Pergamino").IdCarrera);
+            Assert.Equal(new[] { "Apertura", "PICHONES", "Fondo" }, new[] { segunda.Torneo.Nombre, segunda.Linea.Nombre, segunda.SubLinea.Nombre });
+
             AdmActividad.EliminarTorneo(torneo);
             Assert.Equal(0L, Consultar("SELECT (SELECT COUNT(*) FROM Torneos) + (SELECT COUNT(*) FROM Lineas) + (SELECT COUNT(*) FROM SubLineas) + (SELECT COUNT(*) FROM Carreras) + (SELECT COUNT(*) FROM Marcadas)"));
         }
